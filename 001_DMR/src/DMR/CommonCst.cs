@@ -1,0 +1,10 @@
+namespace ZENTANIX
+{
+    internal sealed class CST
+    {
+
+        internal const int UrgAlarmSysMaximum = 8;
+
+
+    }
+}

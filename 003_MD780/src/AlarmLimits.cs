@@ -1,0 +1,7 @@
+namespace ZENTANIX
+{
+    sealed class AlarmLimits
+    {
+        internal const int UrgAlarmSysMaximum = 8;
+    }
+}

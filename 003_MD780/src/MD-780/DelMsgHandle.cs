@@ -1,0 +1,4 @@
+namespace ZENTANIX
+{
+    public delegate void DelMsgHandle(string msg, bool rv);
+}

@@ -1,0 +1,4 @@
+namespace ZENTANIX
+{
+    public delegate void DelUrlVisitHandle(string title);
+}

@@ -1,0 +1,8 @@
+namespace ZENTANIX
+{
+    public enum EditType
+    {
+        ADD,
+        EDIT
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZENTANIX
+{
+    //操作对象时的枚举
+    public enum EnumOperRadio
+    {
+        Read,
+        Write,
+        None
+    }
+}

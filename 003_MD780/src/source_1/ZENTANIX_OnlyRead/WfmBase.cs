@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace ZENTANIX
+{
+    public partial class WfmBase : Form
+    {
+        protected bool m_isAssign;
+        public WfmBase()
+        {
+        }
+    }
+}
