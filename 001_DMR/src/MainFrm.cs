@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Core.Commons;
-using System.Core.Commons.Mvp;
+//using System.Core.Commons.Mvp;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
-using System.Menu;
+//using System.Menu;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Timers;
-using System.Touched;
+//using System.Touched;
 using System.Windows.Forms;
 using ZENTANIX.Dal;
 using ZENTANIX.Pol;
@@ -20,7 +20,7 @@ using JCommon;
 using log4net;
 using ZENTANIX.Properties;
 using ZENTANIX.Pol.CpsCore;
-using ZENTANIX.Diagnostics;
+//using ZENTANIX.Diagnostics;
 
 namespace ZENTANIX
 {
@@ -223,7 +223,7 @@ namespace ZENTANIX
         public override void UsbSerialPortChange(USBState state, string portName)
         {
             Log.Debug(portName+","+state);
-            if (state == USBState.Find){
+            if (state == USBState.Insert){
                 CPS.PushPort(portName);
             }else if(state == USBState.Remove){
                 CPS.PullOutPort();
@@ -371,7 +371,7 @@ namespace ZENTANIX
                     frmInstance = wfmPtt;
                     SPttDTMFCode pttPara = (SPttDTMFCode)para;
                     wfmPtt.SetMnt(m_selEditNd);
-                    wfmPtt.SetPttTemp(pttPara,true);
+                    wfmPtt.SetPttTemp(pttPara);
                     wfmPtt.WindowState = FormWindowState.Normal;
                     wfmPtt.Activate();
                     
@@ -465,7 +465,7 @@ namespace ZENTANIX
             }
             SZone zn = (SZone)m_selEditCh.Parent.Tag;
             //数模转换
-            if (e.CType == ChanChangedEventArgs.ChType.Analog) //数转模
+            if (e.CType == 0) //数转模
             {
                 if (m_selEditCh.Tag is SDigitalChannel)
                 {

@@ -655,7 +655,7 @@ namespace ZENTANIX
             return radio;
         }
 
-        public static void UpdateCombobox(ComboBox[] comboxes, string[] resKey)
+        public static void UpdateCombobox(ComboBox[] comboxes, params string[] resKey)
         {
             if (comboxes == null || resKey == null)
             {
@@ -1037,7 +1037,7 @@ namespace ZENTANIX
             }
         }
 
-        public static void CheckComboxexNullSelection(ComboBox[] cmbArray)
+        public static void CheckComboxexNullSelection(params ComboBox[] cmbArray)
         {
             for (int i = 0; i < cmbArray.Length; i++)
             {

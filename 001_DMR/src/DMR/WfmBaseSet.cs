@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using ZENTANIX.Dal;
 using JCommon;
-using JRes;
+//using JRes;
 using System.Windows.Forms.Components;
 using log4net;
 

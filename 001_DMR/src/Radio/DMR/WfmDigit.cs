@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Forms.Components.ComboxUtil;
+using static System.Windows.Forms.Components.ComboxUtil;
 using System.Core.Commons;
 
 namespace ZENTANIX
@@ -254,7 +254,7 @@ namespace ZENTANIX
                 //添加加密
                 if (m_Zn.ZoneNo != 0)
                 {
-                    Glob.Comb.SetSelectedItem(this.cmbEncrypt, ComboFieldType.bykey, (uint)
+                    Glob.Comb.SetSelectedItem(this.cmbEncrypt, ComboFieldType.bykey,
                         (MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[m_Zn.ZoneNo-1].ChannelCode[m_CH.ChannelNo-1] == 255 ?
                         MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[m_Zn.ZoneNo-1].ChannelCode[m_CH.ChannelNo-1] :
                         MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[m_Zn.ZoneNo-1].ChannelCode[m_CH.ChannelNo-1] + 1).ToString());

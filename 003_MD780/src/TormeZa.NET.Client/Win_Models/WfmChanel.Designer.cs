@@ -1,6 +1,6 @@
 namespace ZENTANIX
 {
-    partial class WfmChanel
+    partial class WfmAnalog
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -28,7 +28,7 @@ namespace ZENTANIX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WfmChanel));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WfmAnalog));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.cmbAccessWay = new System.Windows.Forms.ComboBox();
             this.txtTxFreq = new System.Windows.Forms.TextBox();

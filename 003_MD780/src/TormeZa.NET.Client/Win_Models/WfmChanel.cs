@@ -10,7 +10,7 @@ using System.Windows.Forms.Components;
 
 namespace ZENTANIX
 {
-    public partial class WfmChanel : WfmBase
+    public partial class WfmAnalog : WfmBase
     {
         private SAnalogChannel m_CH;
         private SDigitalChannel m_CHDig;
@@ -18,7 +18,7 @@ namespace ZENTANIX
         private Object m_Mn;
         private ChannelType m_chType;
 
-        public WfmChanel()
+        public WfmAnalog()
         {
             m_isAssign = true;
             InitializeComponent();
