@@ -76,7 +76,7 @@ namespace ZENTANIX
 
         void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmBaseSet));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmTotalSet));
             Glob.UpdateCombobox(new ComboBox[] { cmbLang, cmbVox, cmbSQ, cmbMicGain1 }, new string[]
 				{"Lang", "VOXSesitivity", "SquelchLevel", "MicGain1"});
         }

@@ -95,7 +95,7 @@ namespace ZENTANIX
 
         void m_LangMnt_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
         {
-            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDmrMsg));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmChannelEncrypt));
         }
 
         void m_Grid_CellValueChanged(object sender, GridParamCellEventArgs e)

@@ -75,7 +75,7 @@ namespace ZENTANIX
 
         void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmBasInfo));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmRadioInfo));
         }
 
         void WfmBasInfo_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
