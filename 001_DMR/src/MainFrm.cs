@@ -1869,7 +1869,7 @@ namespace ZENTANIX
         #endregion
         private void rwParaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new WfmReadWritePara().ShowDialog(this);
+            new WfmRadioInfo().ShowDialog(this);
         }
 
         private void OpenNewClick(object sender, EventArgs e)
@@ -2049,7 +2049,7 @@ namespace ZENTANIX
 
         private void printMemoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form1 form = new Form1();
+            PrintRadio form = new PrintRadio();
             form.ShowDialog(this);
         }
 

@@ -17,6 +17,7 @@ namespace ZENTANIX.Tests
 
         static void ChangeLanguage(string resType)
         {
+            Ui.Unhook(); // forms left open by other tests would re-apply their resources
             s_Glob.GetMethod("ReloadResource").Invoke(null, new object[] { resType });
             ((ViewMng)s_Glob.GetField("m_LangMnt").GetValue(null)).DoChange(resType);
         }

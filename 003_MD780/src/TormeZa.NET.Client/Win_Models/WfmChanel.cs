@@ -17,7 +17,7 @@ namespace ZENTANIX
         private SZone m_Zn;
         private Object m_Mn;
         private ChannelType m_chType;
-
+        public event EventHandler<ChanChangedEventArgs> ChannelChanged;
         public WfmAnalog()
         {
             m_isAssign = true;
@@ -40,7 +40,7 @@ namespace ZENTANIX
             Glob.Comb.ConstructCombox(cmbUrgSys, "UrgSystem", false);
             Glob.ConstructPttIDList(cmbPtt);
             Glob.Comb.ConstructCombox(cmbAccessWay, "AnaAccessWay", false);
-
+            Shown += new EventHandler(WfmDigit_Shown);
             try
             {
                 RefreshCallItems();
@@ -52,7 +52,7 @@ namespace ZENTANIX
             {
                 Log.Warn("DigitCH.Construct:", ex);
             }
-
+            Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(WfmDigit_ViewElementChanged);
             Glob.m_DigCallMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
             Glob.m_AlamSysMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_AlamSysMnt_ViewElementChanged);
@@ -88,18 +88,18 @@ namespace ZENTANIX
 
         void WfmDigit_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            SRadio radio = (SRadio)e.Element;
+            SRadio radio = (SRadio)e.Element; if (m_CH.ChannelNo == 0) return;
             for (int i = 0; i < radio.ZoneList.Zones.Length; i++)
             {
                 if (m_Zn.ZoneNo == radio.ZoneList.Zones[i].ZoneNo)
                 {
                     for (int j = 0; j < radio.ZoneList.Zones[i].Channels.Length; j++)
                     {
-                        SDigitalChannel CH = (SDigitalChannel)Pol.Internal.BytesConverter.BytesToStuct(radio.ZoneList.Zones[i].Channels[j].ChanDatas, typeof(SDigitalChannel));
-                        if (CH.ChannelNo == m_CH.ChannelNo)
+                        SAnalogChannel CH = (SAnalogChannel)Pol.Internal.BytesConverter.BytesToStuct(radio.ZoneList.Zones[i].Channels[j].ChanDatas, typeof(SAnalogChannel));
+                        if (CH.ChannelNo == m_CH.ChannelNo && radio.ZoneList.Zones[i].Channels[j].GetChannelType() == ChannelType.Analog)
                         {
-                            this.m_CHDig = CH;
-                            SetDigChannel(m_CHDig);
+                            this.m_Zn = radio.ZoneList.Zones[i];
+                            SetAnalogChannel(CH);
                         }
                     }
                 }
@@ -247,7 +247,7 @@ namespace ZENTANIX
                 Glob.Comb.SetSelectedItem(cmbTxCdcss, ComboxUtil.ComboFieldType.Value, m_CH.TxPLDpl.ToString());
                 Glob.Comb.SetSelectedItem(cmbTxCtcss, ComboxUtil.ComboFieldType.Value, m_CH.TxPLDpl.ToString());
                 Glob.Comb.SetSelectedItem(cmbUrgSys, ComboxUtil.ComboFieldType.Value, m_CH.UrgencySys.ToString());
-                
+                Glob.Comb.SetSelectedItem(cmbChType, ComboxUtil.ComboFieldType.Value, ((int)ChannelType.Analog).ToString()); cmbChType_SelectedIndexChanged(cmbChType, EventArgs.Empty);
                 chkAlarmConfirm.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyAlarmConfirm) == 1;
                 chkUrgAlarm.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyAlarm) == 1;
 
@@ -413,7 +413,7 @@ namespace ZENTANIX
 
         private void WfmDigit_Shown(object sender, EventArgs e)
         {
-            cmbAccessWay.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            foreach (ComboBox cmb in new ComboBox[] { cmbAccessWay, cmbBandWidth, cmbPtt, cmbRxSqType, cmbRxCtcss, cmbRxCdcss, cmbTxSqType, cmbTxCtcss, cmbTxCdcss }) cmb.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbContact.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbGroupCall.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbPCallType.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
@@ -444,7 +444,7 @@ namespace ZENTANIX
             else
             {
                 this.gboxAna.Enabled = false;
-                this.gboxDig.Enabled = true;
+                this.gboxDig.Enabled = true; if (!m_isAssign && ChannelChanged != null) ChannelChanged(this, new ChanChangedEventArgs(nValue));
             }
         }
 
@@ -488,6 +488,19 @@ namespace ZENTANIX
         private void ChkCtrlCheckedChanged(object sender, EventArgs e)
         {
             StoreViews();
+        }
+
+        void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
+        {
+            bool assign = m_isAssign;
+            m_isAssign = true;
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmAnalog));
+            ComboBox[] lc = { cmbBandWidth, cmbZJSlot, cmbPwr, cmbAccessWay, cmbShortMsgType, cmbPCallType, cmbChType, cmbRxSqType, cmbRxCtcss, cmbTxCtcss, cmbRxCdcss, cmbTxCdcss, cmbTxSqType };
+            Glob.UpdateCombobox(lc, "BandWidth", "DigZJSlot", "TPower", "AnaAccessWay", "ShortMsgType", "PCallWay", "ChannelType", "RXSqlMode", "CTCSSCode", "CTCSSCode", "CDCSSCode", "CDCSSCode", "RXSqlMode");
+            Glob.ConstructPttIDList(cmbPtt);
+            Glob.ConstructUrgSys(cmbUrgSys);
+            Glob.ConstructScanList(cmbScanList);
+            m_isAssign = assign;
         }
     }
 }

@@ -259,6 +259,7 @@ namespace ZENTANIX
 
         void WfmDtmfPttTemp_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
+            int i = 0; if (m_Mn is TreeNode && !IsDisposed && int.TryParse(((TreeNode)m_Mn).Name.Substring(((TreeNode)m_Mn).Name.LastIndexOf("_") + 1), out i) && i > 0) SetPttTemp(((SRadio)e.Element).PttDTMF[i - 1]);
         }
         /// <summary>
         /// CloseCurrentData

@@ -8,7 +8,7 @@ namespace ZENTANIX
     {
         private WfmDtmfSys dtmfSys;
         private WfmDTMFCodeSeq  dtmfCode;
-        private WfmPttNewTemplate pttTemp;
+        private WfmDtmfPttTemp pttTemp;
 
         public WfmDTMFOne()
         {
@@ -19,7 +19,7 @@ namespace ZENTANIX
 
             dtmfSys = new WfmDtmfSys();
             dtmfCode = new WfmDTMFCodeSeq ();
-            pttTemp = new WfmPttNewTemplate();
+            pttTemp = new WfmDtmfPttTemp();
 
             SetsControlStyle(dtmfSys);
             SetsControlStyle(dtmfCode);
@@ -28,7 +28,7 @@ namespace ZENTANIX
             pageDTMFCode.Controls.Add(dtmfCode);
             pageSys.Controls.Add(dtmfSys);
             pagePttCode.Controls.Add(pttTemp);
-
+            pttTemp.SetMnt(new TreeNode() { Name = "nd2_PttTemp_1" }); pttTemp.SetPttTemp(MainFrm.CurrRadio.PttDTMF[0]);
             
             this.pttTemp.Visible = 
             this.dtmfSys.Visible =  
