@@ -76,6 +76,7 @@ namespace ZENTANIX
                     radio.DtmfSys[i].Duration = ToByte(i, 1);
                     radio.DtmfSys[i].Interval = ToByte(i, 2);
                     radio.DtmfSys[i].ResetDuration = ToByte(i, 3);
+                    radio.DtmfSys[i].SetAlertTone(EmDtmfSysAlertone.Tone, m_chkTone[i].Checked);
                 }
                 MainFrm.CurrRadio = radio;
             }

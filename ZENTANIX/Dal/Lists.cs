@@ -240,6 +240,11 @@ namespace ZENTANIX.Dal
         {
             return Lanes.Bit(m_AlertTone, (int)t);
         }
+
+        public void SetAlertTone(EmDtmfSysAlertone t, bool on)
+        {
+            m_AlertTone = (byte)Lanes.Bit(m_AlertTone, (int)t, on);
+        }
     }
 
     /// <summary>

@@ -146,6 +146,9 @@ namespace ZENTANIX.Tests
             Find<NumericUpDown>(sys, "nupd2_3").Value = 1.0m;
             Assert.Equal(12, MainFrm.CurrRadio.DtmfSys[1].Pretime);
             Assert.Equal(5, MainFrm.CurrRadio.DtmfSys[1].ResetDuration);
+            CheckBox side = Find<CheckBox>(sys, "chkSlideTone_2");
+            side.Checked = !side.Checked;
+            Assert.Equal(side.Checked, MainFrm.CurrRadio.DtmfSys[1].GetAlertTone(EmDtmfSysAlertone.Tone));
 
             Ui.Click(m_Main, "menuItemClicked", "dtmfSignalToolStripMenuItem");
             Form one = m_Main.MdiChildren.OfType<WfmDTMFOne>().Single();

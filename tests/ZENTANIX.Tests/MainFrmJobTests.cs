@@ -102,6 +102,7 @@ namespace ZENTANIX.Tests
         public void PrintHoldsTheRadioAndPreviewShowsIt()
         {
             string text = null;
+            Ui.OnMessage(); Ui.OnMessage(); // no printer here: Mono's print dialogs say so, the preview still works
             Ui.OnDialog<PrintRadio>(p =>
             {
                 Ui.Call(p, "btnSelectAll_Click", null, EventArgs.Empty);
