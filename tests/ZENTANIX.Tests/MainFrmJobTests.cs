@@ -439,7 +439,7 @@ namespace ZENTANIX.Tests
         public void EngineerModeRefusesAWrongPassword()
         {
             Func<string> msg = Ui.OnMessage();
-            Ui.OnDialog<WfmPwdInput>(d => Ui.Get<TextBox>(d, "txtPwd").Text = "wrong");
+            Ui.OnDialog<WfmPwdInput>(d => Ui.Get<TextBox>(d, "txtInput").Text = "wrong");
             Menu("processModeToolStripMenuItem");
             Assert.Equal(Glob.GetString("WM_PwdError"), msg());
             Assert.False(Glob.ALLOW_WR_SERIAL);

@@ -325,7 +325,7 @@ namespace ZENTANIX
             Glob.Comb.SetSelectedItem(this.cmbP2Short, ComboxUtil.ComboFieldType.IndexField, radioInfo.ButtonKey.BtnP2ShortTime.ToString());
             Glob.Comb.SetSelectedItem(this.cmbYellowLong, ComboxUtil.ComboFieldType.IndexField, radioInfo.ButtonKey.BtnYellowLongTime.ToString());
             Glob.Comb.SetSelectedItem(this.cmbYellowShort, ComboxUtil.ComboFieldType.IndexField, radioInfo.ButtonKey.BtnYellowShortTime.ToString());
-
+            m_Grid.Clear();
             for (int i = 0; i < radioInfo.OneTouchCall.Length; i++)
             {
                 if (i == 5)
