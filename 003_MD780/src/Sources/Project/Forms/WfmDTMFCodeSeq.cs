@@ -259,7 +259,12 @@ namespace ZENTANIX
 
         void WfmDtmfPttTemp_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            int i = 0; if (m_Mn is TreeNode && !IsDisposed && int.TryParse(((TreeNode)m_Mn).Name.Substring(((TreeNode)m_Mn).Name.LastIndexOf("_") + 1), out i) && i > 0) SetPttTemp(((SRadio)e.Element).PttDTMF[i - 1]);
+            TreeNode nd = m_Mn as TreeNode; // 新的电台数据：重新显示本节点的PTT模板
+            int i;
+            if (nd != null && !IsDisposed && int.TryParse(nd.Name.Substring(nd.Name.LastIndexOf("_") + 1), out i) && i > 0)
+            {
+                SetPttTemp(((SRadio)e.Element).PttDTMF[i - 1]);
+            }
         }
         /// <summary>
         /// CloseCurrentData
