@@ -1,12 +1,7 @@
 using System;
-using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.Components;
-using JCommon;
 using Xunit;
 
 namespace ZENTANIX.Tests
@@ -14,16 +9,6 @@ namespace ZENTANIX.Tests
     // The .resx of the 001 forms: each designer control is placed (not left at 0,0) and shows its text in the UI language.
     public class FormResTests_001
     {
-        static readonly Type s_Glob = typeof(WfmDigit).Assembly.GetType("ZENTANIX.Glob", true);
-
-        // as MainFrm switches the language
-        static void ChangeLanguage(string lang)
-        {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
-            s_Glob.GetMethod("ReloadResource").Invoke(null, new object[] { lang });
-            ((ViewMng)s_Glob.GetField("m_LangMnt").GetValue(null)).DoChange(lang);
-        }
-
         [Theory]
         [InlineData("zh-CN")]
         [InlineData("en-US")]
@@ -32,7 +17,7 @@ namespace ZENTANIX.Tests
             Ui.Unhook(); // forms left open by other tests, and the data beside the test host
             try
             {
-                ChangeLanguage(lang);
+                Ui.ChangeLanguage(lang);
                 foreach (Type t in new[] { typeof(WfmDigit), typeof(WfmZoneSummary), typeof(WfmGroupList), typeof(WfmScanList),
                     typeof(WfmTotalSet), typeof(WfmBaseSet), typeof(WfmMenuSet), typeof(WfmDMRSet) })
                 {
@@ -50,7 +35,7 @@ namespace ZENTANIX.Tests
                     }
                 }
             }
-            finally { ChangeLanguage("zh-CN"); }
+            finally { Ui.ChangeLanguage("zh-CN"); }
         }
     }
 }

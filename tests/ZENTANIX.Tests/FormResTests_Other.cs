@@ -1,12 +1,7 @@
 using System;
-using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.Components;
-using JCommon;
 using Xunit;
 
 namespace ZENTANIX.Tests
@@ -15,17 +10,6 @@ namespace ZENTANIX.Tests
     // tones, keys, analog channel): each control is placed, shows its whole text, in the UI language.
     public class FormResTests_Other
     {
-        static readonly Type s_Glob = typeof(WfmDigit).Assembly.GetType("ZENTANIX.Glob", true);
-
-        // as MainFrm switches the language
-        static void ChangeLanguage(string lang)
-        {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
-            typeof(MainFrm).GetField("m_CurrResType", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, lang);
-            s_Glob.GetMethod("ReloadResource").Invoke(null, new object[] { lang });
-            ((ViewMng)s_Glob.GetField("m_LangMnt").GetValue(null)).DoChange(lang);
-        }
-
         static void AssertLaidOut(Form f, string lang)
         {
             Type t = f.GetType();
@@ -54,7 +38,7 @@ namespace ZENTANIX.Tests
             Ui.Unhook(); // forms left open by other tests, and the data beside the test host
             try
             {
-                ChangeLanguage(lang);
+                Ui.ChangeLanguage(lang);
                 foreach (Type t in new[] { typeof(WfmDmrMsg), typeof(WfmDmrEncrypt), typeof(WfmChannelEncrypt), typeof(WfmBasInfo),
                     typeof(WfmRadioInfo), typeof(PrintRadio), typeof(TunePwr), typeof(WfmDTMFOne), typeof(WfmContact),
                     typeof(WfmUgrAlarm), typeof(WfmToneSet), typeof(WfmDTMFCodeSeq), typeof(WfmDtmfPttTemp), typeof(WfmBtnSet) })
@@ -67,19 +51,19 @@ namespace ZENTANIX.Tests
                 // the analog editor keeps its Designer layout and is created at start: the switch re-texts it
                 using (WfmAnalog a = new WfmAnalog())
                 {
-                    ChangeLanguage(lang == "zh-CN" ? "en-US" : "zh-CN");
-                    ChangeLanguage(lang);
+                    Ui.ChangeLanguage(lang == "zh-CN" ? "en-US" : "zh-CN");
+                    Ui.ChangeLanguage(lang);
                     AssertLaidOut(a, lang);
                     Assert.NotNull(a.Icon);
                 }
             }
-            finally { ChangeLanguage("zh-CN"); }
+            finally { Ui.ChangeLanguage("zh-CN"); }
         }
 
         [Fact]
         public void PrintTakesItsLabelsFromTheForms()
         {
-            ChangeLanguage("zh-CN");
+            Ui.ChangeLanguage("zh-CN");
             using (PrintRadio pr = new PrintRadio())
             {
                 string text = (string)typeof(PrintRadio).GetMethod("GetPrintContent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pr, null);

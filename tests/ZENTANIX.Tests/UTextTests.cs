@@ -2,29 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using JCommon;
 using Xunit;
 
 namespace ZENTANIX.Tests
 {
-    // Glob is internal: reached by reflection, switched the way MainFrm.ChangeLanguage does.
+    // Glob's string table, switched the way MainFrm.ChangeLanguage does.
     public class UTextTests
     {
-        static readonly Type s_Glob = typeof(UsbCheckerOne).Assembly.GetType("ZENTANIX.Glob", true);
-
-        static void ChangeLanguage(string resType)
-        {
-            Ui.Unhook(); // forms left open by other tests would re-apply their resources
-            s_Glob.GetMethod("ReloadResource").Invoke(null, new object[] { resType });
-            ((ViewMng)s_Glob.GetField("m_LangMnt").GetValue(null)).DoChange(resType);
-        }
-
         static string GetString(string key)
         {
-            return (string)s_Glob.GetMethod("GetString").Invoke(null, new object[] { key });
+            return Glob.GetString(key);
+        }
+
+        public UTextTests()
+        {
+            Ui.Unhook(); // forms left open by other tests would re-apply their resources
         }
 
         [Fact]
@@ -32,12 +26,12 @@ namespace ZENTANIX.Tests
         {
             try
             {
-                ChangeLanguage("en-US");
+                Ui.ChangeLanguage("en-US");
                 Assert.Equal("Communication timeout", GetString("WM_CommunicateTimeout"));
-                ChangeLanguage("zh-CN");
+                Ui.ChangeLanguage("zh-CN");
                 Assert.Equal("通讯超时", GetString("WM_CommunicateTimeout"));
             }
-            finally { ChangeLanguage("zh-CN"); }
+            finally { Ui.ChangeLanguage("zh-CN"); }
         }
 
         [Fact]
@@ -50,14 +44,14 @@ namespace ZENTANIX.Tests
             Assert.True(keys.Count > 80, "keys found: " + keys.Count);
             try
             {
-                ChangeLanguage("zh-CN");
+                Ui.ChangeLanguage("zh-CN");
                 var zh = keys.ToDictionary(k => k, GetString);
-                ChangeLanguage("en-US");
+                Ui.ChangeLanguage("en-US");
                 // a key missing from the English table falls back to the Chinese text
                 var bad = keys.Where(k => zh[k] == null || GetString(k) == zh[k]).ToList();
                 Assert.True(bad.Count == 0, "missing: " + string.Join(", ", bad));
             }
-            finally { ChangeLanguage("zh-CN"); }
+            finally { Ui.ChangeLanguage("zh-CN"); }
         }
 
         // the Compile items of ZENTANIX.csproj

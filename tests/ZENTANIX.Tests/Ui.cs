@@ -60,6 +60,15 @@ namespace ZENTANIX.Tests
             fi.SetValue(mng, d);
         }
 
+        // the UI language switched as MainFrm.ChangeLanguage does it
+        public static void ChangeLanguage(string lang)
+        {
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(lang);
+            typeof(MainFrm).GetField("m_CurrResType", Any).SetValue(null, lang);
+            Glob.ReloadResource(lang);
+            Glob.m_LangMnt.DoChange(lang);
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++)
