@@ -102,7 +102,6 @@ namespace ZENTANIX.Tests
         public void PrintHoldsTheRadioAndPreviewShowsIt()
         {
             string text = null;
-            Ui.OnMessage(); Ui.OnMessage(); // no printer here: Mono's print dialogs say so, the preview still works
             Ui.OnDialog<PrintRadio>(p =>
             {
                 Ui.Call(p, "btnSelectAll_Click", null, EventArgs.Empty);
@@ -115,7 +114,12 @@ namespace ZENTANIX.Tests
             PrintPreviewDialog preview = null;
             Ui.OnDialog<PrintPreviewDialog>(d => preview = d, DialogResult.Cancel);
             Ui.Click(m_F, "printPreviewToolStripMenuItem_Click");
-            Assert.NotNull(preview.Document);
+            // the preview's document run to its end (the printer stand-in of .ci/run), counting no more than 50 pages
+            int pages = 0;
+            preview.Document.PrintController = new System.Drawing.Printing.PreviewPrintController();
+            preview.Document.PrintPage += (s, e) => e.HasMorePages &= ++pages < 50;
+            preview.Document.Print();
+            Assert.InRange(pages, 1, 49);
         }
 
         [Fact]

@@ -101,7 +101,7 @@ namespace ZENTANIX
             }
 
             Log.Debug("Print content generated, length: " + sbPrintInfo.Length);
-            this.stringToPrint = sbPrintInfo.ToString();
+            this.stringToPrint = sbPrintInfo.ToString().Replace("\0", "");
             return sbPrintInfo.ToString();
         }
 
@@ -116,7 +116,7 @@ namespace ZENTANIX
                 sb.Append(String.Format(FORMAT_TEXT, res.GetString("label3.Text").PadRight(FORMAT_LEN, ' '), Glob.GetAsciiString(radio.Device.ModelNum), Environment.NewLine));
                 sb.Append(String.Format(FORMAT_TEXT, res.GetString("label7.Text").PadRight(FORMAT_LEN, ' '), Glob.GetAsciiString(radio.BasicSetSpl.FactoryID, 0, radio.BasicSetSpl.FactoryID.Length), Environment.NewLine));
                 sb.Append(String.Format(FORMAT_TEXT, res.GetString("label4.Text").PadRight(FORMAT_LEN, ' '), radio.Device.FreqRange, Environment.NewLine));
-                sb.Append(String.Format(FORMAT_TEXT, res.GetString("label5.Text").PadRight(FORMAT_LEN, ' '), radio.Device.McuVer, Environment.NewLine));
+                sb.Append(String.Format(FORMAT_TEXT, res.GetString("label5.Text").PadRight(FORMAT_LEN, ' '), Glob.GetAsciiString(radio.Device.McuVer), Environment.NewLine));
                 this.SetText(sb, "----------------------------------------");
             }
             catch (Exception ex)
