@@ -438,6 +438,8 @@ namespace ZENTANIX
                     form.Icon = Resources.fm;
                     form.WindowState = FormWindowState.Normal;
                     form.Show();
+                    form.SendToBack(); // Mono raises an MDI child only when its place among them changes
+                    form.BringToFront();
                 }
             }
             catch (Exception ex)

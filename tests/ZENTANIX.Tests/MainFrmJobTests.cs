@@ -213,6 +213,17 @@ namespace ZENTANIX.Tests
         }
 
         [Fact]
+        public void EditorOpenedAgainComesToTheFront()
+        {
+            Tree("1nd3_CH_1", MouseButtons.Left);
+            Form editor = Ui.FrontChild(m_F);
+            Menu("toolMenuZone1");
+            Assert.IsType<WfmZoneSummary>(Ui.FrontChild(m_F));
+            Tree("1nd3_CH_1", MouseButtons.Left);
+            Assert.Same(editor, Ui.FrontChild(m_F));
+        }
+
+        [Fact]
         public void ChannelsUpToSixteenAZoneAndDelete()
         {
             Tree("nd2_Zn1", MouseButtons.Right);
@@ -334,6 +345,20 @@ namespace ZENTANIX.Tests
             Assert.Equal(1, Radio.GetValidScanListCount());
         }
 
+        [Fact]
+        public void NewScanListShowsTheEditorsDefaultsNotTheLastLists()
+        {
+            Tree("nd1_ScanRoot", MouseButtons.Right);
+            Ui.Click(m_F, "addScanListToolStripMenuItem1_Click");
+            WfmScanList editor = Child<WfmScanList>();
+            Ui.Get<NumericUpDown>(editor, "nupdHangTime").Value = 2.5M;
+            Ui.Get<NumericUpDown>(editor, "nupdSendHangTime").Value = 10M;
+            Tree("nd1_ScanRoot", MouseButtons.Right);
+            Ui.Click(m_F, "addScanListToolStripMenuItem1_Click");
+            Assert.Equal("0.5 0.5", Ui.Get<NumericUpDown>(editor, "nupdHangTime").Value + " " + Ui.Get<NumericUpDown>(editor, "nupdSendHangTime").Value);
+            Assert.Equal(new byte[] { 25, 100, 5, 5 }, new[] { Radio.ScanData[0].HangTime, Radio.ScanData[0].SendHangTime, Radio.ScanData[1].HangTime, Radio.ScanData[1].SendHangTime });
+        }
+
         // ---- Settings ----
 
         [Fact]
@@ -399,6 +424,20 @@ namespace ZENTANIX.Tests
             Assert.Equal(0, Radio.DMR.EncryptKey);
             key.Text = "1234";
             AssertKept("1 1234", () => Radio.DMR.GetEncrypt(EmEncrypEnable.IsEncrypt) + " " + Radio.DMR.EncryptKey);
+        }
+
+        [Fact]
+        public void DmrPrivacyTypeSurvivesReopeningTheForm()
+        {
+            Menu("menuDMREncrypt");
+            WfmDmrEncrypt w = Child<WfmDmrEncrypt>();
+            Ui.Get<CheckBox>(w, "chkIsEncrypt").Checked = true;
+            Ui.Get<ComboBox>(w, "cmbEncryptWay").SelectedIndex = 1;
+            byte type = Radio.DMR.GetEncrypt(EmEncrypEnable.EncryptWay);
+            w.Close();
+            Menu("menuDMREncrypt");
+            Assert.Equal(1, Ui.Get<ComboBox>(Child<WfmDmrEncrypt>(), "cmbEncryptWay").SelectedIndex);
+            AssertKept(type, () => Radio.DMR.GetEncrypt(EmEncrypEnable.EncryptWay));
         }
 
         [Fact]

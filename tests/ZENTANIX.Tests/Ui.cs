@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using JCommon;
@@ -163,6 +165,26 @@ namespace ZENTANIX.Tests
                 ((ComboBox)Get(dlg, "fileNameComboBox")).Text = file;
                 Call(dlg, "OnClickOpenSaveButton", null, EventArgs.Empty);
             }, 0, DialogResult.OK, true);
+        }
+
+        [DllImport("libX11")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        // The MDI child that the screen shows in front: the last of the MDI area's X windows (bottom to top) that is one.
+        public static Form FrontChild(Form mdiParent)
+        {
+            Type hwnd = Type.GetType("System.Windows.Forms.Hwnd, System.Windows.Forms");
+            IntPtr display = (IntPtr)Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms").GetField("DisplayHandle", Any).GetValue(null);
+            IntPtr root, parent, children;
+            int count;
+            XQueryTree(display, mdiParent.Controls.OfType<MdiClient>().First().Handle, out root, out parent, out children, out count);
+            Form front = null;
+            for (int i = 0; i < count; i++)
+            {
+                IntPtr window = Marshal.ReadIntPtr(children, i * IntPtr.Size);
+                front = mdiParent.MdiChildren.FirstOrDefault(f => f.Visible && (IntPtr)hwnd.GetProperty("WholeWindow").GetValue(hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { f.Handle })) == window) ?? front;
+            }
+            return front;
         }
     }
 }

@@ -29,9 +29,9 @@ namespace ZENTANIX
         }
         void WfmDmrEncrypt_Shown(object sender, EventArgs e)
         {
+            chkRmtKillDec_CheckedChanged(chkIsEncrypt, EventArgs.Empty);
             WfmDmrEncrypt_ViewElementChanged(this, new ViewElementChangedEventArgs(MainFrm.CurrRadio));
             m_isAssign = false;
-            chkRmtKillDec_CheckedChanged(chkIsEncrypt, EventArgs.Empty);
         }
 
         void WfmDmrEncrypt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)

@@ -88,7 +88,8 @@ namespace ZENTANIX
 
         void WfmDigit_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            SRadio radio = (SRadio)e.Element; if (m_CH.ChannelNo == 0) return;
+            SRadio radio = (SRadio)e.Element;
+            if (m_CH.ChannelNo == 0) return;
             for (int i = 0; i < radio.ZoneList.Zones.Length; i++)
             {
                 if (m_Zn.ZoneNo == radio.ZoneList.Zones[i].ZoneNo)
@@ -247,7 +248,8 @@ namespace ZENTANIX
                 Glob.Comb.SetSelectedItem(cmbTxCdcss, ComboxUtil.ComboFieldType.Value, m_CH.TxPLDpl.ToString());
                 Glob.Comb.SetSelectedItem(cmbTxCtcss, ComboxUtil.ComboFieldType.Value, m_CH.TxPLDpl.ToString());
                 Glob.Comb.SetSelectedItem(cmbUrgSys, ComboxUtil.ComboFieldType.Value, m_CH.UrgencySys.ToString());
-                Glob.Comb.SetSelectedItem(cmbChType, ComboxUtil.ComboFieldType.Value, ((int)ChannelType.Analog).ToString()); cmbChType_SelectedIndexChanged(cmbChType, EventArgs.Empty);
+                Glob.Comb.SetSelectedItem(cmbChType, ComboxUtil.ComboFieldType.Value, ((int)ChannelType.Analog).ToString());
+                cmbChType_SelectedIndexChanged(cmbChType, EventArgs.Empty);
                 chkAlarmConfirm.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyAlarmConfirm) == 1;
                 chkUrgAlarm.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyAlarm) == 1;
 
@@ -413,7 +415,15 @@ namespace ZENTANIX
 
         private void WfmDigit_Shown(object sender, EventArgs e)
         {
-            foreach (ComboBox cmb in new ComboBox[] { cmbAccessWay, cmbBandWidth, cmbPtt, cmbRxSqType, cmbRxCtcss, cmbRxCdcss, cmbTxSqType, cmbTxCtcss, cmbTxCdcss }) cmb.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbAccessWay.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbBandWidth.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbPtt.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbRxSqType.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbRxCtcss.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbRxCdcss.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbTxSqType.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbTxCtcss.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
+            cmbTxCdcss.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbContact.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbGroupCall.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbPCallType.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
@@ -444,7 +454,8 @@ namespace ZENTANIX
             else
             {
                 this.gboxAna.Enabled = false;
-                this.gboxDig.Enabled = true; if (!m_isAssign && ChannelChanged != null) ChannelChanged(this, new ChanChangedEventArgs(nValue));
+                this.gboxDig.Enabled = true;
+                if (!m_isAssign && ChannelChanged != null) ChannelChanged(this, new ChanChangedEventArgs(nValue));
             }
         }
 

@@ -28,7 +28,8 @@ namespace ZENTANIX
             pageDTMFCode.Controls.Add(dtmfCode);
             pageSys.Controls.Add(dtmfSys);
             pagePttCode.Controls.Add(pttTemp);
-            pttTemp.SetMnt(new TreeNode() { Name = "nd2_PttTemp_1" }); pttTemp.SetPttTemp(MainFrm.CurrRadio.PttDTMF[0]);
+            pttTemp.SetMnt(new TreeNode() { Name = "nd2_PttTemp_1" });
+            pttTemp.SetPttTemp(MainFrm.CurrRadio.PttDTMF[0]);
             
             this.pttTemp.Visible = 
             this.dtmfSys.Visible =  

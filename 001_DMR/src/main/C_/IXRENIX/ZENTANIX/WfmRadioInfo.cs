@@ -4,7 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 
 using JCommon;
-using ZENTANIX.Pol; using CpsCore = ZENTANIX.Pol.CpsCore;
+using ZENTANIX.Pol;
+using CpsCore = ZENTANIX.Pol.CpsCore;
 using System.Reflection;
 using log4net;
 using System.Configuration;
