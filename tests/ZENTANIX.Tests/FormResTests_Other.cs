@@ -10,7 +10,7 @@ namespace ZENTANIX.Tests
     // tones, keys, analog channel): each control is placed, shows its whole text, in the UI language.
     public class FormResTests_Other
     {
-        static void AssertLaidOut(Form f, string lang)
+        internal static void AssertLaidOut(Form f, string lang)
         {
             Type t = f.GetType();
             Assert.True(f.ClientSize.Width > 250 && f.ClientSize.Height > 60, t.Name + " " + f.ClientSize);
