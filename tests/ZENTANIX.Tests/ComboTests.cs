@@ -8,11 +8,6 @@ namespace ZENTANIX.Tests
     // Combos filled from Comb_<lang>.xml through Glob, as the forms fill them.
     public class ComboTests
     {
-        static ComboTests()
-        {
-            TestHost.CopyDataBesideHost();
-        }
-
         static ComboBox NewCombo(Form owner)
         {
             ComboBox cmb = new ComboBox();

@@ -13,7 +13,6 @@ namespace ZENTANIX.Tests
         // File > New: the default beside the exe, as MainFrm.OpenNewClick loads it.
         private static SRadio LoadDefault(string name)
         {
-            TestHost.CopyDataBesideHost();
             SRadio radio = new SRadio("");
             string fileName = Application.StartupPath + @"\" + name;
             ExecResult er = CPSService.Service.LoadRadioDataFromFile(ref radio, ref fileName);

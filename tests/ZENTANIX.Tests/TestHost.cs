@@ -1,19 +1,18 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace ZENTANIX.Tests
 {
     static class TestHost
     {
-        static bool s_Copied;
-
         // The program reads its data files (Comb_*.xml, def*.dat) from Application.StartupPath, which under
-        // dotnet test is the test host's folder, not the output folder that holds them: copy them there first.
+        // dotnet test is the test host's folder, not the output folder that holds them: copy them there when the
+        // test assembly loads, before any test (in whatever order the classes run) touches Glob.
+        [ModuleInitializer]
         internal static void CopyDataBesideHost()
         {
-            if (s_Copied) return;
-            s_Copied = true;
             string from = AppDomain.CurrentDomain.BaseDirectory;
             string to = Application.StartupPath;
             if (string.Equals(Path.GetFullPath(from).TrimEnd('/'), Path.GetFullPath(to).TrimEnd('/'))) return;
@@ -22,4 +21,11 @@ namespace ZENTANIX.Tests
                     File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    // .NET Framework 4.8 lacks the attribute; the compiler takes it by name.
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    sealed class ModuleInitializerAttribute : Attribute { }
 }

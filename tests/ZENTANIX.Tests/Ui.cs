@@ -42,7 +42,6 @@ namespace ZENTANIX.Tests
 
         internal static void Unhook()
         {
-            TestHost.CopyDataBesideHost();
             foreach (FieldInfo f in typeof(Glob).GetFields(Any))
             {
                 if (f.FieldType == typeof(ViewMng)) Unhook((ViewMng)f.GetValue(null));
