@@ -35,7 +35,7 @@ namespace ZENTANIX.Tests
         [InlineData("en-US")]
         public void FormsOpenLaidOutInTheLanguage(string lang)
         {
-            Ui.Unhook(); // forms left open by other tests, and the data beside the test host
+            Ui.Unhook(); // forms left open by other tests
             try
             {
                 Ui.ChangeLanguage(lang);
