@@ -332,7 +332,7 @@ namespace ZENTANIX
         public static byte[] EncrypCodeStringToBytes(string code)
         {
             ulong code64 = 0;
-            Convert.ToUInt64(code, 16);
+            code64 = Convert.ToUInt64(code, 16);
             byte[] buffer = BitConverter.GetBytes(code64);
             return buffer;
         }
