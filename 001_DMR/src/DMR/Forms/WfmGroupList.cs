@@ -76,6 +76,7 @@ namespace ZENTANIX
             if (m_Group.Members != null)
             {
                 List<GroupMember> lsDels = new List<GroupMember>(m_Group.Members);
+                int nDel = 0;
                 for (int i = 0; i < m_Group.Members.Length; i++)
                 {
                     if (m_Group.Members[i].ContactIndex == 0)
@@ -93,7 +94,8 @@ namespace ZENTANIX
                     }
                     else
                     {
-                        lsDels.RemoveAt(i);
+                        lsDels.RemoveAt(i - nDel);
+                        nDel++;
                         lsDels.Add(new GroupMember(null));
                     }
                 }
@@ -109,7 +111,7 @@ namespace ZENTANIX
                     for (int j = 0; j < rightItems.Count; j++)
                     {
                         string keyright = rightItems[j].Key.ToString();
-                        if (keyleft.Substring(0, 2) == keyright.Substring(0, 2))
+                        if (keyleft.Split('-')[0] == keyright.Split('-')[0])
                         {
                             bFound = true;
                             break;
