@@ -140,6 +140,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             ViewMng.GetInstance().ViewElementChanged -= WfmDmrEncrypt_ViewElementChanged;
+            Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))
             {
