@@ -192,6 +192,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             ViewMng.GetInstance().ViewElementChanged -= WfmDmrMsg_ViewElementChanged;
+            Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))
             {
