@@ -176,6 +176,10 @@ namespace ZENTANIX
                     }
                     rd.EncryptChannel.EncryptCodes[i].Code = Glob.ConvertBytesArray(System.Text.Encoding.ASCII.GetBytes(pm.ParamValue),8);
                 }
+                for (int i = m_Grid.RowsCount; i < rd.EncryptChannel.EncryptCodes.Length; i++)
+                {
+                    rd.EncryptChannel.EncryptCodes[i].Code = Glob.ConvertBytesArray(System.Text.Encoding.ASCII.GetBytes(DEF_CODE),8);
+                }
                 MainFrm.CurrRadio = rd;
                 for (int i = 0; i < rd.ZoneList.Zones.Length; i++)
                 {
