@@ -814,6 +814,10 @@ namespace ZENTANIX
 
             // Check to see if more pages are to be printed.
             e.HasMorePages = (stringToPrint.Length > 0);
+            if (!e.HasMorePages)
+            {
+                this.GetPrintContent();
+            }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
