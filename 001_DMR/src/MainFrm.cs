@@ -265,7 +265,7 @@ namespace ZENTANIX
                 object frmInstance = null;
                 if (type == typeof(WfmAnalog))
                 {
-                    m_Alafrm.CloseCurrentData();
+                    m_Anafrm.CloseCurrentData();
                     
                     if (m_Anafrm.IsDisposed)
                     {
