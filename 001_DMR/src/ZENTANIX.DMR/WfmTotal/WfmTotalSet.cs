@@ -78,7 +78,7 @@ namespace ZENTANIX
         {
             ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmTotalSet));
             Glob.UpdateCombobox(new ComboBox[] { cmbLang, cmbVox, cmbSQ, cmbMicGain1 }, new string[]
-				{"Lang", "VOXSesitivity", "SquelchLevel", "MicGain1"});
+				{"ToneLang", "VOXSesitivity", "SquelchLevel", "MicGain1"});
         }
 
         void WfmBaseSet_Shown(object sender, EventArgs e)
