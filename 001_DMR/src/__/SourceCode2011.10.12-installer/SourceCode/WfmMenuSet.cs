@@ -31,6 +31,8 @@ namespace ZENTANIX
         void WfmMenuSet_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
             SRadio radio = MainFrm.CurrRadio;
+            bool wasAssign = this.m_isAssign;
+            this.m_isAssign = true;
             this.chkLocalGpNo.Checked = radio.PublicSet.GetLocProp(EmMenuLocalProp.GroupNo);
             this.chkLocalPNo.Checked = radio.PublicSet.GetLocProp(EmMenuLocalProp.PersonNo);
             this.chkLocalProp.Checked = this.chkLocalPNo.Checked && this.chkLocalGpNo.Checked;
@@ -108,6 +110,7 @@ namespace ZENTANIX
             this.chkAnaContactDetail.Checked = radio.AnalogSet.GetContactSet(EmMenuDigContact.ContacDetails);
             this.chkAnaContact.Checked = this.chkAnaAddContact.Checked && this.chkAnaEditContact.Checked && this.chkAnaDelContact.Checked
                 && this.chkAnaContactList.Checked && this.chkAnaContactDetail.Checked;
+            this.m_isAssign = wasAssign;
         }
 
         private void StoreViews()
@@ -189,63 +192,75 @@ namespace ZENTANIX
 
         private void chkLocalProp_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkLocalPNo.Checked = this.chkLocalGpNo.Checked = this.chkLocalProp.Checked;
         }
 
         private void chkParaSet_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkCallTime.Checked = this.chkPower.Checked = this.chkZJSlot.Checked = this.chkParaSet.Checked;
         }
 
         private void chkTimeSet_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkDate.Checked = this.chkTime.Checked = this.chkTImeFormat.Checked = this.chkTimeSet.Checked;
         }
 
         private void chkBasSet_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkLang.Checked = this.chkKeyLock.Checked = this.chkBackligth.Checked = this.chkVersion.Checked = this.chkBasSet.Checked;
         }
 
         private void chkToneSet_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkQingJing.Checked = this.chkKeyBeep.Checked = this.chkBattTone.Checked = this.chkMsgTOne.Checked = this.chkPCallTone.Checked = this.chkGPCallTone.Checked = this.chkToneSet.Checked;
         }
 
         private void chkContact_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkContactList.Checked = this.chkContactDetail.Checked = this.chkAddContact.Checked 
                 = this.chkEditContact.Checked = this.chkDelContact.Checked = this.chkSendMsg.Checked = this.chkContact.Checked;
         }
 
         private void chkProBusiness_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkCallTip.Checked = this.chkRadioCheck.Checked = this.chkRadioActivate.Checked
                 = this.chkRemoMonitor.Checked = this.chkRemoteKill.Checked = this.chkProBusiness.Checked;
         }
 
         private void chkShortMsg_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkRecBox.Checked = this.chkWriteMsg.Checked = this.chkSendBox.Checked = this.chkCommonUse.Checked= this.chkDelMsg.Checked = this.chkShortMsg.Checked;
         }
 
         private void chkCallRec_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkUnRecCall.Checked = this.chkCallOutNumber.Checked = this.chkDelCallRec.Checked = this.chkCallRec.Checked;
         }
 
         private void chkStatusInfo_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkTemp.Checked = this.chkAccelerat.Checked = this.chkStatusDate.Checked = this.chkStatusInfo.Checked;
         }
 
         private void chkGPS_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkJingDu.Checked = this.chkWeiDu.Checked = this.chkHeight.Checked = this.chkGPS.Checked;
         }
 
         private void chkAnaContact_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.m_isAssign) return;
             this.chkAnaAddContact.Checked = this.chkAnaEditContact.Checked = this.chkAnaDelContact.Checked 
                 = this.chkAnaContactList.Checked = this.chkAnaContactDetail.Checked = this.chkAnaContact.Checked;
         }
