@@ -113,7 +113,7 @@ namespace ZENTANIX
             device.MachineCode = Glob.ConvertBytesArray(Encoding.ASCII.GetBytes(txtFactoryID.Text), 10);
             Byte.TryParse(Glob.Comb.GetSelectedValue(cmbFreqRange), out device.FreqRange);
             device.McuVer = Glob.ConvertBytesArray(Encoding.ASCII.GetBytes(txtSoftVer.Text), 5);
-            UInt16.TryParse(txtHardVer.Text, out device.Checksum);
+            UInt16.TryParse(txtChecksum.Text, System.Globalization.NumberStyles.HexNumber, null, out device.Checksum);
 
             Byte.TryParse(Glob.Comb.GetSelectedValue(this.cmbZJMode), out device.ZJMode);
             return device;
