@@ -243,7 +243,7 @@ namespace ZENTANIX
 
                 if (type == typeof(WfmAnalog))
                 {
-                    m_Alafrm.CloseCurrentData();
+                    m_Anafrm.CloseCurrentData();
                     if (m_Anafrm.IsDisposed)
                     {
                         m_Anafrm.ChannelChanged -= new EventHandler<ChanChangedEventArgs>(ChannelModeChanged);
