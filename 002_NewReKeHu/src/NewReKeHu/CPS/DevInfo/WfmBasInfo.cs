@@ -98,6 +98,7 @@ namespace ZENTANIX
             SRadio radio = (SRadio)(e.Element);
             SDevice raDev = radio.Device;
             SetDevice(raDev);
+            cmbFreqRange.SelectedIndexChanged -= new EventHandler(cmbFreqRange_SelectedIndexChanged);
             cmbFreqRange.SelectedIndexChanged += new EventHandler(cmbFreqRange_SelectedIndexChanged);
             m_isAssign = false;
 
