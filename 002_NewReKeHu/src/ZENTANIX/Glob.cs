@@ -320,7 +320,7 @@ namespace ZENTANIX {
             int index = 0;
             string[] fPathes = Directory.GetFiles(Environment.CurrentDirectory, "*.dat", SearchOption.TopDirectoryOnly);
             foreach (var fpath in fPathes) {
-                using (Stream sr = File.Open(fpath, FileMode.Open)) {
+                using (Stream sr = File.Open(fpath, FileMode.Open, FileAccess.Read)) {
                     byte[] buffer = new byte[sr.Length];
                     sr.Read(buffer, 0, buffer.Length);
                     index = Encoding.ASCII.GetString(buffer).IndexOf(Encoding.ASCII.GetString(en));
