@@ -87,6 +87,7 @@ namespace ZENTANIX
             FormClosed += (s, e) =>
             {
                 Glob.FrmClosed.DoChange(this);
+                ViewMng.GetInstance().ViewElementChanged -= WfmDigit_ViewElementChanged;
                 Glob.TXFrequencyEnableMnt.ViewElementChanged -= TXFrequencyEnableMnt_ViewElementChanged;
                 Glob.m_ChEncrypt.ViewElementChanged -= m_ChEncrypt_ViewElementChanged;
                 Glob.m_DigCallMnt.ViewElementChanged -= m_DigCallMnt_ViewElementChanged;
@@ -464,7 +465,7 @@ namespace ZENTANIX
 
                 //encrypt
                 byte.TryParse(Glob.Comb.GetSelectedValue(this.cmbEncrypt), out byteVal);
-                radio.ChEncryptCode.ZoneCodes[(int)(this.m_Zn.ZoneNo - 1)].ChannelCode[(int)(m_CH.ChannelNo - 1)] = (byte)(byteVal - 1);//faq_0518_0010
+                radio.ChEncryptCode.ZoneCodes[(int)(this.m_Zn.ZoneNo - 1)].ChannelCode[(int)(m_CH.ChannelNo - 1)] = (byte)(byteVal == 255 ? 255 : byteVal - 1);//faq_0518_0010
 
 
                 //store
