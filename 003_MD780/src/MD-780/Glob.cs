@@ -428,6 +428,9 @@ namespace ZENTANIX
 
                     for (int j = 0; j < radio.ZoneList.Zones[i].Channels.Length; j++)
                     {
+                        if (radio.ZoneList.Zones[i].Channels[j].ChanDatas == null)
+                            continue;
+
                         SDigitalChannel chn =
                             (SDigitalChannel)BytesConverter.BytesToStuct(radio.ZoneList.Zones[i].Channels[j].ChanDatas, typeof(SDigitalChannel));
 
@@ -456,6 +459,9 @@ namespace ZENTANIX
 
                     for (int j = 0; j < radio.ZoneList.Zones[i].Channels.Length; j++)
                     {
+                        if (radio.ZoneList.Zones[i].Channels[j].ChanDatas == null)
+                            continue;
+
                         if (radio.ZoneList.Zones[i].Channels[j].ChanDatas[0] == chIndex)
                         {
                             List<Channel> chlist = new List<Channel>();
