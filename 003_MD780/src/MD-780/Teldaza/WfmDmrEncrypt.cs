@@ -56,7 +56,7 @@ namespace ZENTANIX
         private void chkRmtKillDec_CheckedChanged(object sender, EventArgs e)
         {
             this.cmbEncryptWay.Enabled = this.txtDecryptKey.Enabled = this.txtEryptKey.Enabled = chkIsEncrypt.Checked;
-            if (chkIsEncrypt.Checked)
+            if (chkIsEncrypt.Checked && cmbEncryptWay.SelectedIndex < 0)
             {
                 cmbEncryptWay.SelectedIndex = 0;
             }
