@@ -29,7 +29,9 @@ namespace ZENTANIX
             if (MainFrm.LoadNew)
             {
                 cmbFreqRange.SelectedIndexChanged -= new EventHandler(cmbFreqRange_SelectedIndexChanged);
+                m_isAssign = true;
                 cmbFreqRange.SelectedIndex = -1;
+                m_isAssign = false;
                 cmbFreqRange.SelectedIndexChanged += new EventHandler(cmbFreqRange_SelectedIndexChanged);                
             }
         }
@@ -62,7 +64,9 @@ namespace ZENTANIX
             if (MainFrm.LoadNew)
             {
                 cmbFreqRange.SelectedIndexChanged -= new EventHandler(cmbFreqRange_SelectedIndexChanged);
+                m_isAssign = true;
                 cmbFreqRange.Text = String.Empty;
+                m_isAssign = false;
                 cmbFreqRange.SelectedIndexChanged += new EventHandler(cmbFreqRange_SelectedIndexChanged);
             }
         }
