@@ -496,7 +496,7 @@ namespace ZENTANIX
                             Object tag = e.Node.Tag;
                             if (tag is SAnalogChannel)
                             {
-                                m_Alafrm.CloseCurrentData();
+                                m_Anafrm.CloseCurrentData();
                                 tag = (SAnalogChannel)tag;
                                 OpenWfm(typeof(WfmAnalog), tag);
                             }
