@@ -293,6 +293,7 @@ namespace ZENTANIX
                 Glob.Comb.SetSelectedItem(this.cmbChType, ComboxUtil.ComboFieldType.Value, 1.ToString());
                 this.cmbChType.SelectedIndexChanged-=new EventHandler(cmbChType_SelectedIndexChanged);
                 this.cmbChType.SelectedIndexChanged+=new EventHandler(cmbChType_SelectedIndexChanged);
+                Glob.Comb.SetSelectedItem(this.cmbEncrypt, ComboxUtil.ComboFieldType.Value, MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[m_Zn.ZoneNo - 1].ChannelCode[m_CH.ChannelNo - 1].ToString());
             }
             catch (Exception ex)
             {
