@@ -210,6 +210,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             ViewMng.GetInstance().ViewElementChanged -= WfmDTMFCodeSeq_ViewElementChanged;
+            Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(Name);
             if (disposing && (components != null))
             {
