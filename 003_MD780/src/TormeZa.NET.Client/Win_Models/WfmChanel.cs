@@ -252,6 +252,7 @@ namespace ZENTANIX
                 cmbChType_SelectedIndexChanged(cmbChType, EventArgs.Empty);
                 chkAlarmConfirm.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyAlarmConfirm) == 1;
                 chkUrgAlarm.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyAlarm) == 1;
+                chkUrgCall.Checked = m_CH.GetSQLAlarm(EmAnalogSQLAndAlarm.UrgencyCall) == 1;
 
                 SRadio radio = MainFrm.CurrRadio;
                 SChannelSupplyObj csObj = radio.GetChannelSupply(m_Zn.ZoneNo, m_CH.ChannelNo);
