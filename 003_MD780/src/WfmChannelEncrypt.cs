@@ -76,7 +76,7 @@ namespace ZENTANIX
 
         void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDmrMsg));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmChannelEncrypt));
         }
 
         void m_Grid_CellValueChanged(object sender, GridParamCellEventArgs e)
@@ -97,13 +97,17 @@ namespace ZENTANIX
             try
             {
                 this.m_Grid.Clear();
-                for (int i = 0; i < radio.DMR.Messages.Length; i++)
+                for (int i = 0; i < radio.EncryptChannel.EncryptCodes.Length; i++)
                 {
-                    if (!string.IsNullOrEmpty(radio.DMR.Messages[i].Msg))
+                    string value = Glob.EncryptCodeBytesToHexString(radio.EncryptChannel.EncryptCodes[i].Code);
+                    if (value.Trim() == "0")
+                    {
+                        value = DEF_CODE;
+                    }
                     {
                         this.m_Grid.AddRow(new Param[]{ 
-                        new Param(){ParamName = "ID", ParamValue = (1 +this.m_Grid.RowsCount).ToString(), EditType = CtrlStyle.GTComb, ReadOnly = true},
-                        new Param(){ParamName = "Msg", ParamValue = radio.DMR.Messages[i].Msg,EditType = CtrlStyle.GTComb, ReadOnly = false, MaxLength = 20},
+                        new Param(){ParamName = "ID", ParamValue = (1 +i).ToString(), EditType = CtrlStyle.GTComb, ReadOnly = true},
+                        new Param(){ParamName = "Msg", ParamValue = value,EditType = CtrlStyle.GTComb, ReadOnly = false, MaxLength = 8},
                     });
                     }
                 }
@@ -171,6 +175,10 @@ namespace ZENTANIX
                 }
                 radio.EncryptChannel.EncryptCodes[i].Code = Glob.ConvertBytesArray(Glob.EncrypCodeStringToBytes(param.ParamValue), 8);
 
+            }
+            for (int i = (int)this.m_Grid.RowsCount; i < radio.EncryptChannel.EncryptCodes.Length; i++)
+            {
+                radio.EncryptChannel.EncryptCodes[i].Code = Glob.ConvertBytesArray(Glob.EncrypCodeStringToBytes(DEF_CODE), 8);
             }
             MainFrm.CurrRadio = radio;
             Glob.m_ChEncrypt.DoChange(null);
