@@ -452,6 +452,12 @@ namespace ZENTANIX
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                JCommon.ViewMng.GetInstance().ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmZoneSummary_ViewElementChanged);
+                Glob.m_ZoneMnt.ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(m_ZoneMnt_ViewElementChanged);
+                Glob.m_LangMnt.ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
