@@ -150,6 +150,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             JCommon.ViewMng.GetInstance().ViewElementChanged -= WfmToneSet_ViewElementChanged;
+            Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))
             {
