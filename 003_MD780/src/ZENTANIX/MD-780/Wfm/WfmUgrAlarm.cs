@@ -77,7 +77,7 @@ namespace ZENTANIX
             {
                 if (this.m_AlaSys.GetAlarmAndID(Dal.EmAlarmAndID.UrgenceFunc) == radio.AlarmSys[i].GetAlarmAndID(Dal.EmAlarmAndID.UrgenceFunc))
                 {
-                    this.SetUrgAlarm(this.m_AlaSys);
+                    this.SetUrgAlarm(radio.AlarmSys[i]);
                     return;
                 }
             }
