@@ -214,6 +214,7 @@ public partial class WfmDMRSet: WfmBase
     protected override void Dispose(bool disposing)
     {
         JCommon.ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.WfmDMRSet_ViewElementChanged);
+        Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_LangMnt_ViewElementChanged);
         MainFrm.ReleaseObj(this.Name);
         if (disposing && (components != null))
         {
