@@ -573,6 +573,11 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(WfmBtnSet_ViewElementChanged);
+            Glob.m_MsgMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_MsgMnt_ViewElementChanged);
+            Glob.m_DigCallMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
+            Glob.m_AnaCallMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
+            Glob.m_DTMFCodeMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_DTMFCodeMnt_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
 
             if (disposing && (components != null))
