@@ -203,6 +203,7 @@ namespace ZENTANIX
         {
             // Events
             JCommon.ViewMng.GetInstance().ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmDmrMsg_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))
             {

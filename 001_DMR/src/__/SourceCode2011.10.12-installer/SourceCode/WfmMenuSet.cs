@@ -268,6 +268,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(WfmMenuSet_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))
             {

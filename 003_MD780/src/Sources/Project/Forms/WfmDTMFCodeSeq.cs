@@ -418,6 +418,9 @@ namespace ZENTANIX
 
         protected override void Dispose(bool disposing)
         {
+            ViewMng.GetInstance().ViewElementChanged -= WfmDtmfPttTemp_ViewElementChanged;
+            Glob.m_DTMFCodeMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_DTMFCodeMnt_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();

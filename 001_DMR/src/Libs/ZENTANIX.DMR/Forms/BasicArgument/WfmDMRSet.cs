@@ -66,6 +66,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.WfmDMRSet_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(base.Name);
             if (disposing && (this.components != null))
             {

@@ -35,10 +35,12 @@ namespace ZENTANIX
             this.dtmfSys.Visible =  
             this.dtmfCode.Visible = true;
 
-            Glob.m_LangMnt.ViewElementChanged += (s, e) =>
-            {
-                ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDTMFOne));
-            };
+            Glob.m_LangMnt.ViewElementChanged += m_LangMnt_ViewElementChanged;
+        }
+
+        void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
+        {
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDTMFOne));
         }
 
         private void SetsControlStyle(Form frm)
@@ -51,6 +53,7 @@ namespace ZENTANIX
         #region dispose
         protected override void Dispose(bool disposing)
         {
+            Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();
