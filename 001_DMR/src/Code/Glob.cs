@@ -379,7 +379,7 @@ namespace ZENTANIX
             foreach (string file in files)
             {
                 //read content
-                using (Stream stream = File.Open(file, FileMode.Open))
+                using (Stream stream = File.Open(file, FileMode.Open, FileAccess.Read))
                 {
                     byte[] content = new byte[stream.Length];
                     stream.Read(content, 0, content.Length);
