@@ -55,8 +55,8 @@ namespace ZENTANIX.Tests
             return c.Controls.OfType<DataGridView>().FirstOrDefault() ?? c.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
         }
 
-        // Save As, File > New, then Open of that file.
-        void Reopen()
+        // Save As, File > New, `beforeOpen`, then Open of that file.
+        void Reopen(Action beforeOpen = null)
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
             try
@@ -64,6 +64,7 @@ namespace ZENTANIX.Tests
                 Ui.OnFileDialog(file);
                 Ui.Click(m_F, "SaveAsToolStripMenuItem_Click");
                 Menu("newToolStripMenu");
+                beforeOpen?.Invoke();
                 Ui.OnFileDialog(file);
                 Ui.Click(m_F, "OpenFile");
             }
@@ -130,6 +131,11 @@ namespace ZENTANIX.Tests
             string fileText = file.Text;
             try
             {
+                // editors closed before the switch must not hear it
+                Menu("menuMessage");
+                Child<WfmDmrMsg>().Close();
+                Menu("dtmfSignalToolStripMenuItem");
+                Child<WfmDTMFOne>().Close();
                 Ui.OnDialog<WfmSetLanguage>(d => Ui.Get<RadioButton>(d, to == "en-US" ? "rbEnglish" : "rbChinese").Checked = true);
                 Menu("languageToolStripMenuItem");
                 Assert.Equal(to, MainFrm.UICulture);
@@ -400,6 +406,14 @@ namespace ZENTANIX.Tests
             bool on = !keyLock.Checked;
             keyLock.Checked = on;
             AssertKept(on, () => Radio.PublicSet.GetBasicSet(EmMenuBasSet.KeyLock));
+
+            // a file with only some items of a group on, opened while the group's box is ticked, shows its items as they are
+            WfmMenuSet w = Child<WfmMenuSet>();
+            Ui.Get<CheckBox>(w, "chkLocalGpNo").Checked = true;
+            Ui.Get<CheckBox>(w, "chkLocalPNo").Checked = false;
+            Reopen(() => Ui.Get<CheckBox>(w, "chkLocalProp").Checked = true);
+            Assert.True(Ui.Get<CheckBox>(w, "chkLocalGpNo").Checked);
+            Assert.False(Ui.Get<CheckBox>(w, "chkLocalProp").Checked);
         }
 
         [Fact]
@@ -448,6 +462,14 @@ namespace ZENTANIX.Tests
             Glob.Comb.SetSelectedItem(Ui.Get<ComboBox>(w, "cmbEncryptType"), ComboxUtil.ComboFieldType.Value, "1");
             Grid(w).Rows[0].Cells[1].Value = "1234ABCD";
             AssertKept("1 1234ABCD", () => Radio.EncryptChannel.Enabled + " " + Encoding.ASCII.GetString(Radio.EncryptChannel.EncryptCodes[0].Code));
+
+            // a deleted key leaves the radio: the keys after it move up and the last slot gets the default
+            int last = Radio.EncryptChannel.EncryptCodes.Length - 1;
+            Grid(w).Rows[last].Cells[1].Value = "ABCD1234";
+            Grid(w).CurrentCell = Grid(w).Rows[0].Cells[1];
+            Ui.Call(w, "btnDelete_Click", null, EventArgs.Empty);
+            Assert.Equal("ABCD1234", Encoding.ASCII.GetString(Radio.EncryptChannel.EncryptCodes[last - 1].Code));
+            Assert.Equal(WfmChannelEncrypt.DEF_CODE, Encoding.ASCII.GetString(Radio.EncryptChannel.EncryptCodes[last].Code));
         }
 
         [Fact]

@@ -94,6 +94,17 @@ namespace ZENTANIX.Tests
                 Click(f, "btnRead_Click");
                 Assert.Equal("ZTX-780", ModelBox(f).Text.TrimEnd('\0'));
             }
+            // Tool > Radio info writes back the checksum that it read
+            ExecResult er = new ExecResult();
+            SDevice dev = CPS.ReadDeviceInfo(er);
+            dev.Checksum = 0xBEEF;
+            CPS.WriteDeviceInfo(BytesConverter.StructToBytes(dev));
+            using (WfmRadioInfo f = new WfmRadioInfo())
+            {
+                Click(f, "btnRead_Click");
+                Click(f, "btnWrite_Click");
+            }
+            Assert.Equal(0xBEEF, CPS.ReadDeviceInfo(er).Checksum);
         }
 
         [Fact]
