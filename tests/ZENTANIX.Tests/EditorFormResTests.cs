@@ -4,8 +4,8 @@ using Xunit;
 
 namespace ZENTANIX.Tests
 {
-    // The .resx of the 001 forms: each designer control is placed (not left at 0,0) and shows its text in the UI language.
-    public class FormResTests_001
+    // The .resx of the channel, list and settings editors: each designer control is placed (not left at 0,0) and shows its text in the UI language.
+    public class EditorFormResTests
     {
         [Theory]
         [InlineData("zh-CN")]
@@ -22,7 +22,7 @@ namespace ZENTANIX.Tests
                     using (Form f = (Form)Activator.CreateInstance(t))
                     {
                         Assert.True(f.ClientSize.Width > 300 && f.ClientSize.Height > 150, t.Name + " " + f.ClientSize);
-                        FormResTests_Other.AssertLaidOut(f, lang);
+                        FormResTests.AssertLaidOut(f, lang);
                     }
                 }
             }

@@ -6,9 +6,9 @@ using Xunit;
 
 namespace ZENTANIX.Tests
 {
-    // The .resx of the other built forms (messages, privacy, device info, print, tuning, DTMF, contact, emergency,
+    // The .resx of the built forms besides the editors of EditorFormResTests (messages, privacy, device info, print, tuning, DTMF, contact, emergency,
     // tones, keys, analog channel): each control is placed, shows its whole text, in the UI language.
-    public class FormResTests_Other
+    public class FormResTests
     {
         internal static void AssertLaidOut(Form f, string lang)
         {
