@@ -404,8 +404,8 @@ namespace ZENTANIX
                     WfmGroupList wfmGrpList = m_grpfrm;
                     frmInstance = wfmGrpList;
                     SGroup grpPara = (SGroup)para;
-                    wfmGrpList.SetScanMnt(m_selEditNd);
-                    wfmGrpList.SetScanObj(grpPara);
+                    wfmGrpList.SetGroupMnt(m_selEditNd);
+                    wfmGrpList.SetGroupObj(grpPara);
                     wfmGrpList.WindowState = FormWindowState.Normal;
                     wfmGrpList.Activate();
                     

@@ -40,7 +40,7 @@ namespace ZENTANIX
             Glob.Comb.ConstructCombox(cmbUrgSys, "UrgSystem", false);
             Glob.ConstructPttIDList(cmbPtt);
             Glob.Comb.ConstructCombox(cmbAccessWay, "AnaAccessWay", false);
-            Shown += new EventHandler(WfmDigit_Shown);
+            Shown += new EventHandler(WfmAnalog_Shown);
             try
             {
                 RefreshCallItems();
@@ -53,7 +53,7 @@ namespace ZENTANIX
                 Log.Warn("DigitCH.Construct:", ex);
             }
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
-            ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(WfmDigit_ViewElementChanged);
+            ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(WfmAnalog_ViewElementChanged);
             Glob.m_DigCallMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
             Glob.m_AlamSysMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_AlamSysMnt_ViewElementChanged);
             Glob.m_GrpListMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_GrpListMnt_ViewElementChanged);
@@ -86,7 +86,7 @@ namespace ZENTANIX
             RefreshCallItems();
         }
 
-        void WfmDigit_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
+        void WfmAnalog_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
             SRadio radio = (SRadio)e.Element;
             if (m_CH.ChannelNo == 0) return;
@@ -414,7 +414,7 @@ namespace ZENTANIX
             }
         }
 
-        private void WfmDigit_Shown(object sender, EventArgs e)
+        private void WfmAnalog_Shown(object sender, EventArgs e)
         {
             cmbAccessWay.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);
             cmbBandWidth.SelectedIndexChanged += new EventHandler(CmbCtrlSelectedIndexChanged);

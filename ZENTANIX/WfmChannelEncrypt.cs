@@ -39,8 +39,8 @@ namespace ZENTANIX
             Glob.Comb.ConstructCombox(cmbEncryptType, "EncryptType", false);
             cmbEncryptType.SelectedIndexChanged += new EventHandler(cmbEncryptType_SelectedIndexChanged);
             //Events
-            JCommon.ViewMng.GetInstance().ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmDmrMsg_ViewElementChanged);
-            this.Shown += new System.EventHandler(WfmDmrMsg_Shown);
+            JCommon.ViewMng.GetInstance().ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmChannelEncrypt_ViewElementChanged);
+            this.Shown += new System.EventHandler(WfmChannelEncrypt_Shown);
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             cmbEncryptType.DropDownStyle = ComboBoxStyle.DropDownList;
         }
@@ -110,7 +110,7 @@ namespace ZENTANIX
             StoreViews();
         }
 
-        void WfmDmrMsg_Shown(object sender, EventArgs e)
+        void WfmChannelEncrypt_Shown(object sender, EventArgs e)
         {
             m_isAssign = true;
             ConstructGridKeyValues();
@@ -118,7 +118,7 @@ namespace ZENTANIX
             m_isAssign = false;
         }
 
-        void WfmDmrMsg_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
+        void WfmChannelEncrypt_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
         {
             ConstructGridKeyValues();
         }
@@ -202,7 +202,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             // Events
-            JCommon.ViewMng.GetInstance().ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmDmrMsg_ViewElementChanged);
+            JCommon.ViewMng.GetInstance().ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmChannelEncrypt_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged -= new EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))

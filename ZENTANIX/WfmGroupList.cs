@@ -13,10 +13,10 @@ namespace ZENTANIX
         {
             m_isAssign = true;
             InitializeComponent();
-            JCommon.ViewMng.GetInstance().ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmScanList_ViewElementChanged);
-            this.Shown += new EventHandler(WfmScanList_Shown);
+            JCommon.ViewMng.GetInstance().ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmGroupList_ViewElementChanged);
+            this.Shown += new EventHandler(WfmGroupList_Shown);
 
-            Glob.m_DigCallMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_AnalChaMnt_ViewElementChanged);
+            Glob.m_DigCallMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             this.Text = Glob.GetString("WM_GrpList");
         }
@@ -25,13 +25,13 @@ namespace ZENTANIX
             ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmGroupList));
         }
 
-        void m_AnalChaMnt_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
+        void m_DigCallMnt_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
         {
             InitGroupList();
         }
-        void WfmScanList_Shown(object sender, EventArgs e)
+        void WfmGroupList_Shown(object sender, EventArgs e)
         {
-            WfmScanList_ViewElementChanged(this, new JCommon.ViewElementChangedEventArgs(MainFrm.CurrRadio));
+            WfmGroupList_ViewElementChanged(this, new JCommon.ViewElementChangedEventArgs(MainFrm.CurrRadio));
             m_isAssign = false;
         }
 
@@ -42,14 +42,14 @@ namespace ZENTANIX
             m_Group = new SGroup(null);
             m_isAssign = true;
         }
-        public void SetScanMnt(object mn)
+        public void SetGroupMnt(object mn)
         {
             m_Mn = mn;
         }
-        public void SetScanObj(SGroup scan)
+        public void SetGroupObj(SGroup group)
         {
             m_isAssign = true;
-            m_Group = scan;
+            m_Group = group;
             txtScanName.Text = System.Text.Encoding.UTF8.GetString(m_Group.GroupName);
             this.Text = txtScanName.Text;
             InitGroupList();
@@ -192,7 +192,7 @@ namespace ZENTANIX
             return nIndex - 1;
         }
 
-        void WfmScanList_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
+        void WfmGroupList_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
         {
 
         }

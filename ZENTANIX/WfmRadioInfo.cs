@@ -24,14 +24,14 @@ namespace ZENTANIX
             Glob.Comb.ConstructCombox(cmbFreqRange,"FreqRange",false);
             Glob.Comb.ConstructCombox(cmbZJMode, "ZJMode",false);
 
-            ViewMng.GetInstance().ViewElementChanged += WfmBasInfo_ViewElementChanged;
+            ViewMng.GetInstance().ViewElementChanged += WfmRadioInfo_ViewElementChanged;
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             Glob.StepEngneerMode.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(StepEngneerMode_ViewElementChanged);
-            WfmBasInfo_ViewElementChanged(this, 
+            WfmRadioInfo_ViewElementChanged(this, 
                 new ViewElementChangedEventArgs(MainFrm.CurrRadio));
 
             StartPosition = FormStartPosition.CenterParent;
-            Shown += new EventHandler(WfmBasInfo_Shown);
+            Shown += new EventHandler(WfmRadioInfo_Shown);
 
             SetCtrlEditable(Glob.ALLOW_WR_SERIAL);
 
@@ -58,7 +58,7 @@ namespace ZENTANIX
 
 
         }
-        void WfmBasInfo_Shown(object sender, EventArgs e)
+        void WfmRadioInfo_Shown(object sender, EventArgs e)
         {
             if (MainFrm.LoadNew){
                 this.txtSeriesNum.Text = "";
@@ -79,7 +79,7 @@ namespace ZENTANIX
             ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmRadioInfo));
         }
 
-        void WfmBasInfo_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
+        void WfmRadioInfo_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
             Dal.SRadio radio = (Dal.SRadio)e.Element;
 
@@ -256,7 +256,7 @@ namespace ZENTANIX
         #region dispose
         protected override void Dispose(bool disposing)
         {
-            ViewMng.GetInstance().ViewElementChanged -= WfmBasInfo_ViewElementChanged;
+            ViewMng.GetInstance().ViewElementChanged -= WfmRadioInfo_ViewElementChanged;
             Glob.StepEngneerMode.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(StepEngneerMode_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
 

@@ -40,9 +40,9 @@ namespace ZENTANIX
             Glob.ConstructDMRActivateWaitTime(cmbActiveWaitTime);
             Glob.ConstructCallKeepTime(cmbCallKeepTime);
             Glob.Comb.ConstructCombox(cmbManDownSelfAckTime, "ManDownAlarmSelfAckTime", false);
-            ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(WfmBaseSet_ViewElementChanged);
+            ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(WfmTotalSet_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
-            this.Shown += new EventHandler(WfmBaseSet_Shown);
+            this.Shown += new EventHandler(WfmTotalSet_Shown);
             this.StartPosition = FormStartPosition.CenterParent;
 
             //设置内容
@@ -81,7 +81,7 @@ namespace ZENTANIX
 				{"ToneLang", "VOXSesitivity", "SquelchLevel", "MicGain1"});
         }
 
-        void WfmBaseSet_Shown(object sender, EventArgs e)
+        void WfmTotalSet_Shown(object sender, EventArgs e)
         {
             this.txtRadioName.TextChanged += new EventHandler(TxtInputChanged);
             this.txtReadPWD.TextChanged += new EventHandler(TxtInputChanged);
@@ -99,7 +99,7 @@ namespace ZENTANIX
             this.chkWorklone.CheckedChanged += new EventHandler(chkWorklone_CheckedChanged);
             this.chkMandown.CheckedChanged += new EventHandler(chkMandown_CheckedChanged);
             this.txtRadioName.KeyPress += new KeyPressEventHandler(RadioNamePressed);
-            WfmBaseSet_ViewElementChanged(this, new ViewElementChangedEventArgs(MainFrm.CurrRadio));
+            WfmTotalSet_ViewElementChanged(this, new ViewElementChangedEventArgs(MainFrm.CurrRadio));
             ChkValueChanged(this.chkBattSave, null);
             m_isAssign = false;
         }
@@ -148,7 +148,7 @@ namespace ZENTANIX
             }
         }
 
-        void WfmBaseSet_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
+        void WfmTotalSet_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
             SRadio radio = (SRadio)e.Element;
             SBasicSet basicSet = radio.BasicSet;
@@ -573,7 +573,7 @@ namespace ZENTANIX
 
         protected override void Dispose(bool disposing)
         {
-            ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(WfmBaseSet_ViewElementChanged);
+            ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(WfmTotalSet_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
             if (disposing && components != null)
