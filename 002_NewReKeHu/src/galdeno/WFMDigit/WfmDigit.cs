@@ -366,7 +366,7 @@ namespace ZENTANIX
                     Glob.Comb.SetSelectedItem(this.cmbEncrypt, ComboFieldType.value,
                         (MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[this.m_Zn.ZoneNo - 1].ChannelCode[m_CH.ChannelNo - 1] == 255 ?
                         MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[this.m_Zn.ZoneNo - 1].ChannelCode[m_CH.ChannelNo - 1] :
-                        MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[this.m_Zn.ZoneNo - 1].ChannelCode[m_CH.ChannelNo - 1] + 1).ToString());//faq_0518_0010
+                        MainFrm.CurrRadio.ChEncryptCode.ZoneCodes[this.m_Zn.ZoneNo - 1].ChannelCode[m_CH.ChannelNo - 1] + 1).ToString());
                 }
 
                 //unref events
@@ -465,7 +465,7 @@ namespace ZENTANIX
 
                 //encrypt
                 byte.TryParse(Glob.Comb.GetSelectedValue(this.cmbEncrypt), out byteVal);
-                radio.ChEncryptCode.ZoneCodes[(int)(this.m_Zn.ZoneNo - 1)].ChannelCode[(int)(m_CH.ChannelNo - 1)] = (byte)(byteVal == 255 ? 255 : byteVal - 1);//faq_0518_0010
+                radio.ChEncryptCode.ZoneCodes[(int)(this.m_Zn.ZoneNo - 1)].ChannelCode[(int)(m_CH.ChannelNo - 1)] = (byte)(byteVal == 255 ? 255 : byteVal - 1);
 
 
                 //store
