@@ -284,7 +284,7 @@ namespace ZENTANIX
                     if (zn.Channels[j].GetChannelType() == ChannelType.Analog)
                     {
                         SAnalogChannel ch = (SAnalogChannel)BytesConverter.BytesToStuct(zn.Channels[j].ChanDatas, typeof(SAnalogChannel));
-                        if (ch.ChannelNo == 0 || ch.ChannelNo > 16)
+                        if (ch.ChannelNo == 0 || ch.ChannelNo > SZone.MAX_CHANNELS)
                         {
                             break;
                         }
@@ -302,7 +302,7 @@ namespace ZENTANIX
                     else
                     {
                         SDigitalChannel dch = (SDigitalChannel)BytesConverter.BytesToStuct(zn.Channels[j].ChanDatas, typeof(SDigitalChannel));
-                        if (dch.ChannelNo == 0 || dch.ChannelNo > 16)
+                        if (dch.ChannelNo == 0 || dch.ChannelNo > SZone.MAX_CHANNELS)
                         {
                             break;
                         }
@@ -529,7 +529,7 @@ namespace ZENTANIX
                 if (zone.Channels[i].GetChannelType() == ChannelType.Analog)
                 {
                     SAnalogChannel ch = (SAnalogChannel)BytesConverter.BytesToStuct(zone.Channels[i].ChanDatas, typeof(SAnalogChannel));
-                    if (ch.ChannelNo > 0 && ch.ChannelNo <= 16)
+                    if (ch.ChannelNo > 0 && ch.ChannelNo <= SZone.MAX_CHANNELS)
                     {
                         index++;
                     }
@@ -541,7 +541,7 @@ namespace ZENTANIX
                 else
                 {
                     SDigitalChannel ch = (SDigitalChannel)BytesConverter.BytesToStuct(zone.Channels[i].ChanDatas, typeof(SDigitalChannel));
-                    if (ch.ChannelNo > 0 && ch.ChannelNo <= 16)
+                    if (ch.ChannelNo > 0 && ch.ChannelNo <= SZone.MAX_CHANNELS)
                     {
                         index++;
                     }
@@ -598,7 +598,7 @@ namespace ZENTANIX
                 {
                     if (radio.ZoneList.Zones[i].Channels == null)
                     {
-                        radio.ZoneList.Zones[i].Channels = new Channel[16];
+                        radio.ZoneList.Zones[i].Channels = new Channel[SZone.MAX_CHANNELS];
                     }
                     for (int j = 0; j < radio.ZoneList.Zones[i].Channels.Length; j++)
                     {
@@ -622,7 +622,7 @@ namespace ZENTANIX
                 {
                     if (radio.ZoneList.Zones[i].Channels == null)
                     {
-                        radio.ZoneList.Zones[i].Channels = new Channel[16];
+                        radio.ZoneList.Zones[i].Channels = new Channel[SZone.MAX_CHANNELS];
                     }
                     for (int j = 0; j < radio.ZoneList.Zones[i].Channels.Length; j++)
                     {

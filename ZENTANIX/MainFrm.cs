@@ -1076,7 +1076,7 @@ namespace ZENTANIX
                         if (ct == ChannelType.Analog) //模拟
                         {
                             SAnalogChannel ac = Glob.ConvertToAnaChannel(zl.Zones[i].Channels[j].ChanDatas);
-                            if (ac.ChannelNo == 0 || ac.ChannelNo > 16)
+                            if (ac.ChannelNo == 0 || ac.ChannelNo > SZone.MAX_CHANNELS)
                             {
                                 break;
                             }
@@ -1089,7 +1089,7 @@ namespace ZENTANIX
                         else //数字
                         {
                             SDigitalChannel dc = Glob.ConvertToDigChannel(zl.Zones[i].Channels[j].ChanDatas);
-                            if (dc.ChannelNo == 0 || dc.ChannelNo > 16)
+                            if (dc.ChannelNo == 0 || dc.ChannelNo > SZone.MAX_CHANNELS)
                             {
                                 break;
                             }
@@ -1522,7 +1522,7 @@ namespace ZENTANIX
 
         private void addZoneToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if(m_znNode.Nodes.Count == 2){
+            if(m_znNode.Nodes.Count == SZoneList.MAX_ZONES){
                 Glob.Print("已存在2个区域！");
                 return;
             }
@@ -1582,7 +1582,7 @@ namespace ZENTANIX
                 SZoneList sl = MainFrm.CurrRadio.ZoneList;
                 SZone sz = sl.GetZoneByNo( szn.ZoneNo);
                 int count = Glob.GetChannelCount(sz);
-                if (16 == count)
+                if (SZone.MAX_CHANNELS == count)
                 {
                     Glob.Print(Glob.GetString("WM_MaxChannelNum"));
                     return;
@@ -1606,7 +1606,7 @@ namespace ZENTANIX
                 SZoneList sl = MainFrm.CurrRadio.ZoneList;
                 SZone sz = sl.GetZoneByNo( szn.ZoneNo);
                 int count = Glob.GetChannelCount(sz);
-                if (16 == count)
+                if (SZone.MAX_CHANNELS == count)
                 {
                     Glob.Print(Glob.GetString("WM_MaxChannelNum"));
                     return;
@@ -1656,7 +1656,7 @@ namespace ZENTANIX
                 SRadio srd = MainFrm.CurrRadio;
                 count = srd.GetValidUrgAlarmCount();
             }
-            if (8 == count)
+            if (CST.UrgAlarmSysMaximum == count)
             {
                 Glob.Print(Glob.GetString("WM_MaxUrgAlarm"));
                 return;
@@ -1678,7 +1678,7 @@ namespace ZENTANIX
         { // 联系人的最大值为64
             SContact cont = default(SContact);
             int num = MainFrm.CurrRadio.GetMaxContactCttIndex();
-            if (64 == num)
+            if (SRadio.MAX_CONTACTS == num)
             {
                 Glob.Print(Glob.GetString("WM_MaxContact"));
                 return;
@@ -1772,7 +1772,7 @@ namespace ZENTANIX
         private void addScanListToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             int count = MainFrm.CurrRadio.GetValidScanListCount();
-            if (16 == count)
+            if (SRadio.MAX_SCANLISTS == count)
             {
                 Glob.Print(Glob.GetString("WM_MaxScanlist"));
                 return;
@@ -1807,7 +1807,7 @@ namespace ZENTANIX
         private void addPttTempToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             int count = MainFrm.CurrRadio.GetValidPttTempCount();
-            if (32 == count)
+            if (SRadio.MAX_PTTTEMPS == count)
             {
                 Glob.Print(Glob.GetString("WM_MaxPttCode"));
                 return;
