@@ -2037,7 +2037,7 @@ namespace ZENTANIX
         private void delContactMenuItem_Click(object sender, EventArgs e)
         {
             SRadio srd = MainFrm.CurrRadio;
-            srd.DelContact((int)((SContact)m_selEditNd.Tag).CttIndex);
+            srd.DelContact(((SContact)m_selEditNd.Tag).CttIndex);
             MainFrm.CurrRadio = srd;
             TreeNode posTn = m_selEditNd.Parent;
             posTn.Nodes.Remove(m_selEditNd);
@@ -2058,7 +2058,7 @@ namespace ZENTANIX
         private void delZoneToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SRadio srd = MainFrm.CurrRadio;
-            srd.DelZone((int)((SZone)m_selEditZn.Tag).ZoneNo);
+            srd.DelZone(((SZone)m_selEditZn.Tag).ZoneNo);
             MainFrm.CurrRadio = srd;
             TreeNode posTn = m_selEditZn.Parent;
             posTn.Nodes.Remove(m_selEditZn);
@@ -2092,7 +2092,7 @@ namespace ZENTANIX
             if (m_selEditNd.Tag is SAlarmSys)
             {
                 //删除紧急系统
-                srd = srd.DelUrgAlarm((int)((SAlarmSys)m_selEditNd.Tag).GetAlarmAndID(EmAlarmAndID.ID));
+                srd = srd.DelUrgAlarm(((SAlarmSys)m_selEditNd.Tag).GetAlarmAndID(EmAlarmAndID.ID));
                 m_Alafrm.Visible = false; //界面不可见
                 posTn.Nodes.Remove(m_selEditNd);
                 MainFrm.CurrRadio = srd;

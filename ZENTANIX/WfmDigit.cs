@@ -222,7 +222,7 @@ namespace ZENTANIX
                 RefreshGroupLists();
                 ConstructChannelEncrypt();
 
-                ZENTANIX.Dal.SChannelSupplyObj supp = MainFrm.CurrRadio.GetChannelSupply((int)m_Zn.ZoneNo,(int)m_CH.ChannelNo);
+                ZENTANIX.Dal.SChannelSupplyObj supp = MainFrm.CurrRadio.GetChannelSupply(m_Zn.ZoneNo,m_CH.ChannelNo);
                 //设置扫描设置
                 Glob.Comb.SetSelectedItem(this.cmbScanList, ComboFieldType.bykey, supp.ScanListCh.ToString());
                 this.chkAutoScan.Checked = supp.GetAuScanFlag(ZENTANIX.Dal.AuScanFlagType.AutoScan);
@@ -301,13 +301,13 @@ namespace ZENTANIX
 
                 //保存扫描设置
                 byte.TryParse(Glob.Comb.GetSelectedValue(cmbScanList), out u8Val);
-                ZENTANIX.Dal.SChannelSupplyObj supp = rdo.GetChannelSupply((int)m_Zn.ZoneNo, (int)m_CH.ChannelNo);
+                ZENTANIX.Dal.SChannelSupplyObj supp = rdo.GetChannelSupply(m_Zn.ZoneNo, m_CH.ChannelNo);
                 supp.ScanListCh = u8Val;
                 supp.SetAuScanFlag(ZENTANIX.Dal.AuScanFlagType.AutoScan, chkAutoScan.Checked);
                 supp.SetAuScanFlag(ZENTANIX.Dal.AuScanFlagType.ReceiveOnly, chkReceiveOnly.Checked);
                 supp.SetAuScanFlag(ZENTANIX.Dal.AuScanFlagType.TalkAround, chkTalkAround.Checked);
                 supp.SetAuScanFlag(ZENTANIX.Dal.AuScanFlagType.VOX, chkVOX.Checked);
-                rdo.StoreChannelSupply((int)m_Zn.ZoneNo, (int)m_CH.ChannelNo, supp);
+                rdo.StoreChannelSupply(m_Zn.ZoneNo, m_CH.ChannelNo, supp);
 
                 byte.TryParse(Glob.Comb.GetSelectedValue(cmbZJSlot), out u8Val);
                 m_CH.SetScanCCode(ZENTANIX.Dal.EmScanCCode.DigIdleTime, u8Val);

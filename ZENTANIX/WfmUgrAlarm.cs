@@ -117,18 +117,18 @@ namespace ZENTANIX
             {
                 Dal.SRadio radio = MainFrm.CurrRadio;
 
-                byte.TryParse(Glob.Comb.GetSelectedValue((ComboBox)cmbAckChan), out value);                    
+                byte.TryParse(Glob.Comb.GetSelectedValue(cmbAckChan), out value);                    
                 m_AlaSys.AckChannel = value;
 
                 m_AlaSys.SysName = this.txtSysName.Text;
 
-                byte.TryParse(Glob.Comb.GetSelectedValue((ComboBox)cmbAlarmType), out value);
+                byte.TryParse(Glob.Comb.GetSelectedValue(cmbAlarmType), out value);
                 m_AlaSys.SetAlarmAndID(Dal.EmAlarmAndID.UrgenceType, value);
 
-                byte.TryParse(Glob.Comb.GetSelectedValue((ComboBox)cmbAlarmMode), out value);
+                byte.TryParse(Glob.Comb.GetSelectedValue(cmbAlarmMode), out value);
                 m_AlaSys.AlarmMode = value;
 
-                byte.TryParse(Glob.Comb.GetSelectedValue((ComboBox)cmbAckChan), out value);
+                byte.TryParse(Glob.Comb.GetSelectedValue(cmbAckChan), out value);
                 m_AlaSys.AckChannel = value;
 
                 m_AlaSys.RudeTXTimes = (byte)this.nupdRuleTxTimes.Value;
