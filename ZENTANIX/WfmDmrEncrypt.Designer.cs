@@ -21,7 +21,7 @@ namespace ZENTANIX
             resources.ApplyResources(this.chkIsEncrypt, "chkIsEncrypt");
             this.chkIsEncrypt.Name = "chkIsEncrypt";
             this.chkIsEncrypt.UseVisualStyleBackColor = true;
-            this.chkIsEncrypt.CheckedChanged += new System.EventHandler(this.chkRmtKillDec_CheckedChanged);
+            this.chkIsEncrypt.CheckedChanged += new System.EventHandler(this.chkIsEncrypt_CheckedChanged);
             this.chkIsEncrypt.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DocRequireOccured);
             // 
             // label8

@@ -29,7 +29,7 @@ namespace ZENTANIX
         }
         void WfmDmrEncrypt_Shown(object sender, EventArgs e)
         {
-            chkRmtKillDec_CheckedChanged(chkIsEncrypt, EventArgs.Empty);
+            chkIsEncrypt_CheckedChanged(chkIsEncrypt, EventArgs.Empty);
             WfmDmrEncrypt_ViewElementChanged(this, new ViewElementChangedEventArgs(MainFrm.CurrRadio));
             m_isAssign = false;
         }
@@ -52,7 +52,7 @@ namespace ZENTANIX
             }
         }
 
-        private void chkRmtKillDec_CheckedChanged(object sender, EventArgs e)
+        private void chkIsEncrypt_CheckedChanged(object sender, EventArgs e)
         {
             cmbEncryptWay.Enabled = txtDecryptKey.Enabled = txtEryptKey.Enabled = chkIsEncrypt.Checked;
             if (chkIsEncrypt.Checked)
