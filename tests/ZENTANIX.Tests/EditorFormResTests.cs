@@ -4,7 +4,8 @@ using Xunit;
 
 namespace ZENTANIX.Tests
 {
-    // The .resx of the channel, list and settings editors: each designer control is placed (not left at 0,0) and shows its text in the UI language.
+    // The .resx of the channel, list and settings editors: each designer control is placed (not left at 0,0)
+    // and shows its text in the UI language.
     public class EditorFormResTests
     {
         [Theory]

@@ -6,8 +6,8 @@ using Xunit;
 
 namespace ZENTANIX.Tests
 {
-    // The .resx of the built forms besides the editors of EditorFormResTests (messages, privacy, device info, print, tuning, DTMF, contact, emergency,
-    // tones, keys, analog channel): each control is placed, shows its whole text, in the UI language.
+    // The .resx of the built forms besides EditorFormResTests' editors (messages, privacy, device info, print, tuning,
+    // DTMF, contact, emergency, tones, keys, analog channel): each control is placed, shows its whole text, in the UI language.
     public class FormResTests
     {
         internal static void AssertLaidOut(Form f, string lang)
