@@ -93,24 +93,10 @@ namespace ZENTANIX
 
         void WfmDmrMsg_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            SRadio radio = (SRadio)e.Element;
             try
             {
                 this.m_Grid.Clear();
-                for (int i = 0; i < radio.EncryptChannel.EncryptCodes.Length; i++)
-                {
-                    string value = Glob.EncryptCodeBytesToHexString(radio.EncryptChannel.EncryptCodes[i].Code);
-                    if (value.Trim() == "0")
-                    {
-                        value = DEF_CODE;
-                    }
-                    {
-                        this.m_Grid.AddRow(new Param[]{ 
-                        new Param(){ParamName = "ID", ParamValue = (1 +i).ToString(), EditType = CtrlStyle.GTComb, ReadOnly = true},
-                        new Param(){ParamName = "Msg", ParamValue = value,EditType = CtrlStyle.GTComb, ReadOnly = false, MaxLength = 8},
-                    });
-                    }
-                }
+                ConstructGridKeyValues();
             }
             catch (Exception)
             { }
