@@ -50,6 +50,7 @@ namespace ZENTANIX
             Glob.ConstructDMRActivateWaitTime(this.cmbActiveWaitTime);
             Glob.ConstructDMRActivateWaitTime(this.cmbOASCUWaitTime);
             Glob.ConstructCallKeepTime(this.cmbCallKeepTime);
+            Glob.ConstructTOTTime(this.cmbTOTTime);
             Glob.Comb.ConstructCombox(this.cmbRMMonitorTime, "RemoteMntTime", false);
             Glob.Comb.ConstructCombox(this.cmbManDownSelfAckTime, "ManDownAlarmSelfAckTime", false);
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(this.m_LangMnt_ViewElementChanged);
@@ -367,6 +368,8 @@ namespace ZENTANIX
                 currRadio.DMR.RemoteListen = num;
                 byte.TryParse(Glob.Comb.GetSelectedValue(this.cmbPGcallKeepTime), out num);
                 currRadio.DMR.ToTTime = num;
+                byte.TryParse(Glob.Comb.GetSelectedValue(this.cmbTOTTime), out num);
+                currRadio.BasicSetSpl.TotTime = num;
                 byte.TryParse(Glob.Comb.GetSelectedValue(this.cmbManDownSelfAckTime), out num);
                 currRadio.DMR.ManDownSelfACKTime = num;
                 currRadio.DMR.ManDownAlarmEnable = (byte)(this.chkManDownEnable.Checked ? 1 : 0);

@@ -26,6 +26,7 @@ public partial class WfmDMRSet: WfmBase
         Glob.ConstructDMRActivateWaitTime(cmbActiveWaitTime);
         Glob.ConstructDMRActivateWaitTime(cmbOASCUWaitTime);
         Glob.ConstructCallKeepTime(cmbCallKeepTime);
+        Glob.ConstructTOTTime(cmbTOTTime);
         Glob.Comb.ConstructCombox(this.cmbRMMonitorTime, "RemoteMntTime", false);
         Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(this.m_LangMnt_ViewElementChanged);
 
@@ -104,6 +105,8 @@ public partial class WfmDMRSet: WfmBase
             radio.DMR.RemoteListen = vB;
             byte.TryParse(Glob.Comb.GetSelectedValue(cmbPGcallKeepTime), out vB);
             radio.DMR.ToTTime = vB;
+            byte.TryParse(Glob.Comb.GetSelectedValue(cmbTOTTime), out vB);
+            radio.BasicSetSpl.TotTime = vB;
 
 
             radio.DMR.SetRemoteDec(EmRemoteDecType.ALERTDEC, chkAlertDec.Checked);
