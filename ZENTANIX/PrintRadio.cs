@@ -248,9 +248,9 @@ namespace ZENTANIX
 
                     if (otCall.CallMode == 0)
                     {
-                        sID = GetComboxItemText(lstContact, "AllCalls");
+                        sID = GetComboxItemText(lstContact, otCall.Call.ToString());
                         sType = Glob.Comb.GetComboxItemText("OneTouCallType", otCall.CallType.ToString());
-                        sCallMsg = GetComboxItemText(lstMsg, "CallMsgs");
+                        sCallMsg = GetComboxItemText(lstMsg, otCall.CallMessage.ToString());
                     }
                     else if (1 == otCall.CallMode)
                     {
@@ -258,22 +258,22 @@ namespace ZENTANIX
 
                         if (otcType == (int)EmPrivatePhoCallType.ModeAHalfDuplex)
                         {
-                            sID = GetComboxItemText(lstContact, "AllCalls");
+                            sID = GetComboxItemText(lstContact, otCall.Call.ToString());
                             sType = Glob.Comb.GetComboxItemText("OneTouCallType", otCall.CallType.ToString());
-                            sCallMsg = GetComboxItemText(lstMsg, "CallMsgs");
+                            sCallMsg = GetComboxItemText(lstMsg, otCall.CallMessage.ToString());
                         }
                         else
                         {
-                            sID = GetComboxItemText(lstContact, "AllCalls");
+                            sID = GetComboxItemText(lstContact, otCall.Call.ToString());
                             sType = Glob.Comb.GetComboxItemText("OneTouCallType", otCall.CallType.ToString());
-                            sCallMsg = GetComboxItemText(lstMsg, "CallMsgs");
+                            sCallMsg = GetComboxItemText(lstMsg, otCall.CallMessage.ToString());
                         }
                     }
                     else
                     {
-                        sID = GetComboxItemText(lstContact, "AllCalls");
+                        sID = GetComboxItemText(lstContact, otCall.Call.ToString());
                         sType = "";
-                        sCallMsg = GetComboxItemText(lstDTMFCode, "DTMFCodes");
+                        sCallMsg = GetComboxItemText(lstDTMFCode, otCall.CallMessage.ToString());
                     }
                     this.SetText(sb, (1 + i) + "            " + Glob.Comb.GetComboxItemText("OneTouCallMode", otCall.CallMode.ToString()) + "            " + sID + "           " + sType + "           " + sCallMsg + "            ");
                 }

@@ -102,6 +102,8 @@ namespace ZENTANIX.Tests
         [Fact]
         public void PrintHoldsTheRadioAndPreviewShowsIt()
         {
+            Radio.DMR.Messages[0].Msg = "Meet at gate";
+            Radio.OneTouchCall[0] = new SOneTouchCall { CallMode = 1, Call = Radio.ContactList[0].CttIndex, CallMessage = 1 };
             string text = null;
             Ui.OnDialog<PrintRadio>(p =>
             {
@@ -111,6 +113,7 @@ namespace ZENTANIX.Tests
             }, DialogResult.Cancel);
             Ui.Click(m_F, "printToolStripMenuItem_Click");
             Assert.Contains(Node("1nd3_CH_1").Text, text);
+            Assert.Contains(Radio.ContactList[0].ContactName + "           " + Glob.Comb.GetComboxItemText("OneTouCallType", "0") + "           Meet at gate", text);
 
             PrintPreviewDialog preview = null;
             Ui.OnDialog<PrintPreviewDialog>(d => preview = d, DialogResult.Cancel);
@@ -375,6 +378,12 @@ namespace ZENTANIX.Tests
             Ui.Get<TextBox>(w, "txtRadioName").Text = "Base9";
             Ui.Get<TextBox>(w, "txtRadioID").Text = "4321";
             AssertKept("Base9 4321", () => Encoding.ASCII.GetString(Radio.BasicSet.RadName).TrimEnd('\0') + " " + Radio.BasicSet.GetRadioID());
+
+            // the transmit time limit also stands on the (hidden) DMR settings form
+            m_F.OpenWfm(typeof(WfmDMRSet), null);
+            Ui.Pump();
+            Ui.Get<ComboBox>(Child<WfmDMRSet>(), "cmbTOTTime").SelectedIndex = 2;
+            AssertKept((byte)4, () => Radio.BasicSetSpl.TotTime);
         }
 
         [Fact]
