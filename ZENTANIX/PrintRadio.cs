@@ -162,7 +162,7 @@ namespace ZENTANIX
                 // SQ
                 sb.Append(String.Format(FORMAT_TEXT, res.GetString("label10.Text").PadRight(FORMAT_LEN, ' '), Glob.Comb.GetComboxItemText("SquelchLevel", radio.BasicSetSpl.SQ.ToString()), Environment.NewLine));
                 // TOT
-                sb.Append(String.Format(FORMAT_TEXT, res.GetString("label11.Text").PadRight(FORMAT_LEN, ' '), radio.BasicSetSpl.TotTime * 50, Environment.NewLine));
+                sb.Append(String.Format(FORMAT_TEXT, res.GetString("label11.Text").PadRight(FORMAT_LEN, ' '), radio.BasicSetSpl.TotTime * 10, Environment.NewLine));
                 // Lang
                 sb.Append(String.Format(FORMAT_TEXT, res.GetString("label3.Text").PadRight(FORMAT_LEN, ' '), Glob.Comb.GetComboxItemText("Lang", basicSet.GetLangLockGPS(EmLangLockGPS.Lang).ToString()), Environment.NewLine));
 
@@ -199,7 +199,7 @@ namespace ZENTANIX
                 this.SetText(sb, res.GetString("$this.Text"));
 
                 GetResoure(sb, res, "label5.Text", radio.ButtonKey.BtnLongTime * 0.5f);
-                GetResoure(sb, res, "label19.Text", "Long Press:" + radio.ButtonKey.BtnYellowShortTime + "  Short Press:" + radio.ButtonKey.BtnYellowLongTime);
+                GetResoure(sb, res, "label19.Text", "Long Press:" + radio.ButtonKey.BtnYellowLongTime + "  Short Press:" + radio.ButtonKey.BtnYellowShortTime);
                 GetResoure(sb, res, "groupBox3.Text", "");
 
                 this.SetText(sb, Glob.GetString("GR_ID") + "            " + Glob.GetString("GR_Mode") + "            " + Glob.GetString("GR_Call") + "           " + Glob.GetString("GR_CallType") + "           " + Glob.GetString("GR_CallMsg") + "            ");
@@ -682,7 +682,7 @@ namespace ZENTANIX
                     GetResoure(sb, res, "label19.Text", Glob.Comb.GetComboxItemText("DTMFToneIndex", temp.DualToneIndex.ToString()));
                     GetResoure(sb, res, "label1.Text", Glob.Comb.GetComboxItemText("PttIDType", temp.PttIDType.ToString()));
                     GetResoure(sb, res, "label2.Text", Glob.Comb.GetComboxItemText("PttIDMode", temp.PttIDMode.ToString()));
-                    GetResoure(sb, res, "label3.Text", Glob.Comb.GetComboxItemText("DTMFToneIndex", temp.ConnectID.ToString()));
+                    GetResoure(sb, res, "label3.Text", GetComboxItemText(lstDTMFCode, temp.ConnectID.ToString()));
                     GetResoure(sb, res, "label4.Text", GetComboxItemText(lstDTMFCode, temp.DisconnectID.ToString()));
 
                 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Components;
@@ -104,6 +105,13 @@ namespace ZENTANIX.Tests
         {
             Radio.DMR.Messages[0].Msg = "Meet at gate";
             Radio.OneTouchCall[0] = new SOneTouchCall { CallMode = 1, Call = Radio.ContactList[0].CttIndex, CallMessage = 1 };
+            Radio.DTMFCodeDiagram[0].SetDTMFCodeSTR("12A#");
+            Radio.PttDTMF[0] = new SPttDTMFCode { DualToneIndex = 1, ConnectID = 1 };
+            SRadio r = Radio;
+            r.BasicSetSpl.TotTime = 3;
+            r.ButtonKey.BtnYellowLongTime = 3;
+            r.ButtonKey.BtnYellowShortTime = 1;
+            MainFrm.CurrRadio = r;
             string text = null;
             Ui.OnDialog<PrintRadio>(p =>
             {
@@ -114,6 +122,9 @@ namespace ZENTANIX.Tests
             Ui.Click(m_F, "printToolStripMenuItem_Click");
             Assert.Contains(Node("1nd3_CH_1").Text, text);
             Assert.Contains(Radio.ContactList[0].ContactName + "           " + Glob.Comb.GetComboxItemText("OneTouCallType", "0") + "           Meet at gate", text);
+            Assert.Contains("Long Press:3  Short Press:1", text);
+            Assert.Contains(new ResourceManager(typeof(WfmTotalSet)).GetString("label11.Text").PadRight(30) + "    30" + Environment.NewLine, text);
+            Assert.Contains(new ResourceManager(typeof(WfmDtmfPttTemp)).GetString("label3.Text").PadRight(30) + "    " + Glob.GetString("UI_DTMFCode") + 1, text);
 
             PrintPreviewDialog preview = null;
             Ui.OnDialog<PrintPreviewDialog>(d => preview = d, DialogResult.Cancel);
